@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using FlowBreeze.Forms;
 using Microsoft.Office.Core;
+using fbBranchLabelPosition = FlowBreeze.fbShapeSide;
 
 namespace FlowBreeze
 {

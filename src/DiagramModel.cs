@@ -46,6 +46,9 @@ namespace FlowBreeze
         }
     }
 
+    // A page's first and last rows and columns, as the template generators use them
+    class PageBoundaries : DiagramPage { }
+
     // A shape that is part of the diagram
     class DiagramShape
     {

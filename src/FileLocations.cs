@@ -415,6 +415,16 @@ namespace FlowBreeze
         }
 
         /// <summary>
+        /// Gets the full path of the Org Chart entry template in the FlowBreeze Assembly folder, or
+        /// an empty string when it is missing.
+        /// </summary>
+        public static string GetOrgChartTemplatePath()
+        {
+            string filePath = Path.Combine(GetFlowBreezeAssemblyDirectory(), "OrgChart.xltx");
+            return File.Exists(filePath) ? filePath : String.Empty;
+        }
+
+        /// <summary>
         /// Gets the full license path for the FlowBreeze4.lic file.
         /// </summary>
         public static string GetLicenseFilePath()

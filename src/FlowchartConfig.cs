@@ -60,6 +60,7 @@ namespace FlowBreeze
         private float m_FontSize;
         private bool m_GroupBranchLabels;
         private bool m_HideGridlines;
+        private bool m_HideOrgChartDialog;
         private System.Boolean m_IsAdmin;
         private Microsoft.Office.Interop.Excel.XlHAlign m_HorizontalAlignment;
         private string m_leftBranchText;
@@ -300,6 +301,12 @@ namespace FlowBreeze
         {
             get { return m_HideGridlines; }
             set { m_HideGridlines = value; }
+        }
+
+        public bool HideOrgChartDialog
+        {
+            get { return m_HideOrgChartDialog; }
+            set { m_HideOrgChartDialog = value; }
         }
 
         public string LeftBranchText
@@ -1169,6 +1176,7 @@ namespace FlowBreeze
             newConfig.GroupBranchLabels = oldConfig.GroupBranchLabels;
             newConfig.HasTemplate = oldConfig.HasTemplate;
             newConfig.HideGridlines = oldConfig.HideGridlines;
+            newConfig.HideOrgChartDialog = oldConfig.HideOrgChartDialog;
             newConfig.HorizontalAlignment = oldConfig.HorizontalAlignment;
             newConfig.MyFlowchartsFolder = oldConfig.MyFlowchartsFolder;
             newConfig.LeftBranchText = oldConfig.LeftBranchText;

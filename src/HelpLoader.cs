@@ -31,5 +31,10 @@ namespace FlowBreeze
             }
         }
 
+        public static void OpenHelpPage(FBHelpTopic topicId)
+        {
+            OpenHelpPage(null, topicId);
+        }
+
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Infralution;
+using Infralution.Licensing.Forms;
 
 namespace FlowBreeze
 {
@@ -26,6 +27,11 @@ namespace FlowBreeze
 
             // Blocking modal dialog; the call returns only after the user presses OK.
             MessageBox.Show(message, title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+
+        public static void ShowOrgChartErrMsg(string message)
+        {
+            ShowErrMsg(message, "Org Chart Error");
         }
 
         /// <summary>

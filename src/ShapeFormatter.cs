@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using FlowBreeze.ShapeModule;
 using FlowBreeze.Diagnostic;
+using Common = FlowBreeze;
 using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Excel;
 using Shape = Microsoft.Office.Interop.Excel.Shape;

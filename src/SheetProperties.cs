@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
 using Infralution;
+using Infralution.Licensing.Forms;
 
 namespace FlowBreeze
 {

@@ -291,5 +291,22 @@ namespace FlowBreeze
         /// </summary>
         [XmlIgnore]
         public Excel.XlPaperSize VSMPaperSize { get; set; }
+
+        /// <summary>
+        /// Header layout ids, as TemplateHeaderLayout lays them out (0 no header, 1-6 text, 7-10 logo)
+        /// </summary>
+        public static class HeaderLayoutOptions
+        {
+            public const int None = 0, One_Cell = 1, Two_Cells = 2, Three_Cells = 3, Four_Cells = 4, Five_Cells = 5, Six_Cells = 6,
+                One_Cell_With_Logo = 7, Two_Cells_With_Logo = 8, Three_Cells_With_Logo = 9, Four_Cells_With_Logo = 10;
+        }
+
+        /// <summary>
+        /// Footer layout ids, as TemplateFooterLayout lays them out
+        /// </summary>
+        public static class FooterLayoutOptions
+        {
+            public const int None = 0, One_Cell = 1, Two_Cells = 2, Three_Cells = 3;
+        }
     }
 }

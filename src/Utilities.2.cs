@@ -557,6 +557,14 @@ namespace FlowBreeze
             return equal;
         }
 
+        /// <summary>
+        /// Office colour (0xBBGGRR) of the red, green and blue parts.
+        /// </summary>
+        public static int RGB(int red, int green, int blue)
+        {
+            return ColorTranslator.ToOle(Color.FromArgb(red, green, blue));
+        }
+
         public static bool WorkbookExists(string bookName)
         {
             if (string.IsNullOrEmpty(bookName))

@@ -141,7 +141,7 @@ namespace FlowBreeze
             }
         }
 
-        private bool SetPageLayout(Worksheet sheet, TemplateProperties tp)
+        protected virtual bool SetPageLayout(Worksheet sheet, TemplateProperties tp)
         {
             bool returnVal = true;
             try
@@ -177,7 +177,7 @@ namespace FlowBreeze
         /// Finds the last column and row that fit on the first printed page, so the template spans
         /// exactly one landscape page of the chosen paper.
         /// </summary>
-        private PageBoundaries GetPageBoundaries(Worksheet sheet, TemplateProperties tp, bool pageSetupError)
+        protected virtual PageBoundaries GetPageBoundaries(Worksheet sheet, TemplateProperties tp, bool pageSetupError)
         {
             PageBoundaries pb = new PageBoundaries();
             // These defaults are returned unchanged when anything below throws before the final
@@ -545,7 +545,7 @@ namespace FlowBreeze
         /// Draws the bordered body between header and footer and places supplier, production
         /// control, customer, processes, data tables and the timeline in it.
         /// </summary>
-        private void AddBody(Worksheet sheet, TemplateProperties tp, PageBoundaries pb)
+        protected virtual void AddBody(Worksheet sheet, TemplateProperties tp, PageBoundaries pb)
         {
             try
             {
@@ -772,7 +772,7 @@ namespace FlowBreeze
             return fullTemplatePath;
         }
 
-        private void AddCellSection(Worksheet sheet, string rangeAddress, string label)
+        protected void AddCellSection(Worksheet sheet, string rangeAddress, string label)
         {
             try
             {
@@ -803,7 +803,7 @@ namespace FlowBreeze
             }
         }
 
-        private void SetRangeBorder(Range range)
+        protected void SetRangeBorder(Range range)
         {
             try
             {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace FlowBreeze.Controls
 {
-  public partial class LinesAndArrows : System.ComponentModel.Component
+  public partial class LinesAndArrows : System.Windows.Forms.Control
   {
     public LinesAndArrows()
     {

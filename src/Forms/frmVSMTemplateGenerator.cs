@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using Microsoft.Office.Interop.Excel;
 using FlowBreeze.Controls;
+using TextBox = System.Windows.Forms.TextBox;
 
 namespace FlowBreeze.Forms
 {

@@ -3,6 +3,8 @@ using Microsoft.Office.Interop.Excel;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Office.Core;
+using Util = FlowBreeze;
+using TextFrame2 = Microsoft.Office.Core.TextFrame2;
 
 namespace FlowBreeze.OrgChart
 {
