@@ -45,11 +45,21 @@ namespace FlowBreeze.Tests
             Sheet.RaiseChange(cell);
         }
 
+        /// <summary>The sheet's shape with the given text, or null.</summary>
         public Excel.Shape Shape(string text)
         {
             foreach (Excel.Shape s in Sheet.Shapes)
-                if (s.Connector == Microsoft.Office.Core.MsoTriState.msoFalse && s.TextFrame.Characters().Text == text)
-                    return s;
+            {
+                try
+                {
+                    if (s.TextFrame.Characters().Text == text)
+                        return s;
+                }
+                catch (System.Runtime.InteropServices.COMException)
+                {
+                    // connectors, lines and groups hold no text
+                }
+            }
             return null;
         }
 
@@ -57,6 +67,8 @@ namespace FlowBreeze.Tests
         {
             Module.RaiseBeginShutdown();
             Dialogs.Dispose();
+            if (Dialogs.Errors.Count > 0)
+                throw new AggregateException(Dialogs.Errors);
         }
     }
 }

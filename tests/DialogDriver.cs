@@ -12,9 +12,12 @@ namespace FlowBreeze.Tests
     /// </summary>
     internal sealed class DialogDriver : IDisposable
     {
-        private readonly List<Func<Form, bool>> _answers = new List<Func<Form, bool>>();
+        private readonly List<KeyValuePair<Type, Action<Form>>> _answers = new List<KeyValuePair<Type, Action<Form>>>();
+        private readonly HashSet<Form> _answered = new HashSet<Form>();
         private readonly Timer _timer = new Timer { Interval = 40 };
+        private readonly Dictionary<Form, DateTime> _unanswered = new Dictionary<Form, DateTime>();
         public readonly List<string> Messages = new List<string>();
+        public readonly List<Exception> Errors = new List<Exception>();
         public int TrialDialogs;
 
         public DialogDriver()
@@ -23,10 +26,10 @@ namespace FlowBreeze.Tests
             _timer.Start();
         }
 
-        /// <summary>Answers the next dialog of type T with the given action.</summary>
+        /// <summary>Answers the next dialog of type T with the given action (before the standing answers).</summary>
         public DialogDriver Answer<T>(Action<T> act) where T : Form
         {
-            _answers.Add(f => { if (!(f is T)) return false; act((T)f); return true; });
+            _answers.Add(new KeyValuePair<Type, Action<Form>>(typeof(T), f => act((T)f)));
             return this;
         }
 
@@ -34,9 +37,21 @@ namespace FlowBreeze.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Visible || !f.Modal)
+                if (!f.Visible || !f.Modal || _answered.Contains(f))
                     continue;
-                if (f is frmTrial)
+                var answer = _answers.FirstOrDefault(a => a.Key.IsInstanceOfType(f));
+                if (answer.Value != null)
+                {
+                    // Run outside the tick, so that a dialog the answer opens gets answered too.
+                    _answers.Remove(answer);
+                    _answered.Add(f);
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { answer.Value(f); }
+                        catch (Exception ex) { Errors.Add(ex); f.Close(); }
+                    }));
+                }
+                else if (f is frmTrial)
                 {
                     TrialDialogs++;
                     Press(f, "btnContinue");
@@ -48,11 +63,15 @@ namespace FlowBreeze.Tests
                     f.DialogResult = DialogResult.OK;
                     f.Close();
                 }
-                else
+                else if (!_unanswered.ContainsKey(f))
                 {
-                    var answer = _answers.FirstOrDefault(a => a(f));
-                    if (answer != null)
-                        _answers.Remove(answer);
+                    _unanswered[f] = DateTime.Now;
+                }
+                else if (DateTime.Now - _unanswered[f] > TimeSpan.FromSeconds(20))
+                {
+                    // A dialog nobody answers would hang the run: note it and close it.
+                    Errors.Add(new InvalidOperationException("unanswered dialog " + f.GetType().Name));
+                    f.Close();
                 }
             }
         }

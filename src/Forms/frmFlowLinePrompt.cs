@@ -73,7 +73,7 @@ namespace FlowBreeze.Forms
                     ((RadioButton)typeButtons[0]).Checked = true;
                 }
                 // The line options of frmLineProperties are moved into this form (its getters keep
-                // reading them); its own OK and Cancel buttons stay behind, since this form closes
+                // reading them); its own OK and Cancel buttons are dropped, since this form closes
                 // with its own. The form itself is never shown and is disposed with this one.
                 Control[] ownButtons = _lineProperties.Controls.Find("btnOK", true);
                 if (ownButtons.Length > 0)
