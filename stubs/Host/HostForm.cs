@@ -33,6 +33,7 @@ namespace Host
         private readonly DataGridView _grid = new DataGridView();
         private readonly ListView _shapeList = new ListView();
         private bool _refreshing;
+        private string _shownState;
 
         public HostForm(Excel.Application excel, ADXAddinModule module)
         {
@@ -89,6 +90,28 @@ namespace Host
 
             Shown += (sender, e) => { split.SplitterDistance = split.Height * 3 / 5; RefreshAll(); };
             FormClosing += (sender, e) => _module.RaiseBeginShutdown();
+
+            // Excel redraws whenever the workbook changes, also through modeless dialogs and task
+            // panes: a timer compares what is shown with the workbook and refreshes on a change.
+            Timer watch = new Timer { Interval = 500 };
+            watch.Tick += (sender, e) =>
+            {
+                if (!_grid.IsCurrentCellInEditMode && Visible && WorkbookState() != _shownState)
+                    RefreshAll();
+            };
+            watch.Start();
+        }
+
+        private string WorkbookState()
+        {
+            Excel.Workbook book = _excel.ActiveWorkbook;
+            Excel.Worksheet sheet = ActiveSheet;
+            if (book == null || sheet == null)
+                return "";
+            string state = book.Name + "|" + book.Sheets.Count + "|" + sheet.Name + "|" + sheet.UsedRange.get_Address(false, false);
+            foreach (Excel.Shape shape in sheet.Shapes)
+                state += "|" + shape.Name + shape.Left + "," + shape.Top;
+            return state;
         }
 
         #region ribbon
@@ -210,6 +233,7 @@ namespace Host
                 RefreshGrid();
                 RefreshShapes();
                 PlaceTaskPanes();
+                _shownState = WorkbookState();
             }
             finally
             {
