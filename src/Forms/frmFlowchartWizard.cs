@@ -20,6 +20,7 @@ namespace FlowBreeze.Forms
         private string _sheetName;
         private List<FlowchartWizardEntry> _entries;
         private bool _addDefaultBranchLabels;
+        private bool _hasConnectorSyntax;
 
         #endregion
 
@@ -128,12 +129,50 @@ namespace FlowBreeze.Forms
             Worksheet sheet = GetSourceSheet();
             try
             {
-                bool hasConnectorSyntax;
-                return FlowchartWizardEntryLoader.GetEntries(sheet, address, out hasConnectorSyntax);
+                return FlowchartWizardEntryLoader.GetEntries(sheet, address, out _hasConnectorSyntax);
             }
             finally
             {
                 Utilities.MRCO(sheet);
+            }
+        }
+
+        /// <summary>
+        /// Gives each entry its symbol (prefix, keyword or rule), size and style, and its flowlines:
+        /// those its syntax names (by the ids written in the entries, else by entry order), or
+        /// without any syntax one to the next entry.
+        /// </summary>
+        private void PrepareEntries()
+        {
+            if (_entries == null)
+            {
+                return;
+            }
+            List<Symbol> symbols = DataAccessXML.LoadActiveSymbolData();
+            Dictionary<string, int> prefixes = DataAccessXML.LoadPrefixes(symbols);
+            List<KeywordPair> keywords = DataAccessXML.LoadKeywords(symbols);
+            SymbolInfo info = new SymbolInfo();
+            bool hasIds = FlowchartWizardParser.HasIdTokens(_entries);
+            for (int i = 0; i < _entries.Count; i++)
+            {
+                FlowchartWizardEntry entry = _entries[i];
+                TextParser.ParseWizardEntryText(entry, _config, prefixes, keywords, _props.IgnoreKeywords);
+                entry.ShapeWidth = info.GetWidth(symbols, (int)entry.SymbolId);
+                entry.ShapeMinHeight = info.GetMinHeight(symbols, (int)entry.SymbolId);
+                entry.StyleId = info.GetStyle(symbols, (int)entry.SymbolId);
+                if (!_hasConnectorSyntax && i + 1 < _entries.Count)
+                {
+                    FlowchartWizardConnectorOps.CreateNewConnectorEntry(entry, _entries[i + 1], _props.IsTopToBottom, _config);
+                }
+                else if (_hasConnectorSyntax && entry.Connectors != null)
+                {
+                    foreach (FlowchartWizardConnector connector in entry.Connectors)
+                    {
+                        FlowchartWizardEntry target = _entries.Find(e => (hasIds ? e.OriginalEntryId : e.EntryId) == connector.OriginalConnectTo);
+                        connector.ConnectTo = target != null ? target.EntryId : 0;
+                        connector.ParentEntryId = entry.EntryId;
+                    }
+                }
             }
         }
 
@@ -190,6 +229,7 @@ namespace FlowBreeze.Forms
                 _config.DisableKeywords = _props.IgnoreKeywords;
                 _config.LineBreakOnPipe = _props.UseNewLinePipe;
                 _config.FlowLineStyle = _props.ConnectorLineStyle;
+                PrepareEntries();
 
                 // The form is modeless, so setting DialogResult does not close it by itself.
                 this.DialogResult = DialogResult.OK;
