@@ -34,6 +34,7 @@ namespace Host
         private readonly ListView _shapeList = new ListView();
         private bool _refreshing;
         private string _shownState;
+        private bool _busy;
 
         public HostForm(Excel.Application excel, ADXAddinModule module)
         {
@@ -96,7 +97,7 @@ namespace Host
             Timer watch = new Timer { Interval = 500 };
             watch.Tick += (sender, e) =>
             {
-                if (!_grid.IsCurrentCellInEditMode && Visible && WorkbookState() != _shownState)
+                if (!_busy && !_grid.IsCurrentCellInEditMode && Visible && WorkbookState() != _shownState)
                     RefreshAll();
             };
             watch.Start();
@@ -166,7 +167,24 @@ namespace Host
 
         private void RibbonClick(ADXRibbonButton button)
         {
-            button.PerformClick();
+            Busy(button.PerformClick);
+        }
+
+        /// <summary>
+        /// Runs the add-in's work (it may open dialogs, whose loops tick the watch timer), then shows
+        /// the result.
+        /// </summary>
+        private void Busy(Action work)
+        {
+            _busy = true;
+            try
+            {
+                work();
+            }
+            finally
+            {
+                _busy = false;
+            }
             RefreshAll();
         }
 
@@ -318,8 +336,8 @@ namespace Host
             Excel.Worksheet sheet = ActiveSheet;
             Excel.Range cell = sheet.get_Range(CellAddress(e.RowIndex + 1, e.ColumnIndex + 1), Type.Missing);
             cell.Value2 = _grid.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
-            sheet.RaiseChange(cell);
-            BeginInvoke((Action)RefreshAll);
+            // Raised once the grid has finished the edit, since the add-in may redraw the cells.
+            BeginInvoke((Action)(() => Busy(() => sheet.RaiseChange(cell))));
         }
 
         /// <summary>
