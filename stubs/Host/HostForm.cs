@@ -423,7 +423,7 @@ namespace Host
                 ADXExcelTaskPane pane = paneItem.TaskPaneInstance;
                 if (pane != null && pane.Visible)
                 {
-                    pane.Location = new Point(Right, top);
+                    pane.Location = new Point(Math.Min(Right, Screen.PrimaryScreen.WorkingArea.Right - pane.Width), top);
                     top += pane.Height;
                 }
             }
