@@ -30,21 +30,9 @@ namespace FlowBreeze.Forms
         {
             this.lblBaseShape = new System.Windows.Forms.Label();
             this.cboBaseShape = new System.Windows.Forms.ComboBox();
-            this.lblBranchType = new System.Windows.Forms.Label();
-            this.cboBranchType = new System.Windows.Forms.ComboBox();
-            this.lblBranchSpacing = new System.Windows.Forms.Label();
-            this.nudBranchSpacing = new System.Windows.Forms.NumericUpDown();
-            this.chkBaseToBranches = new System.Windows.Forms.CheckBox();
-            this.lblBranches = new System.Windows.Forms.Label();
-            this.dgvBranches = new System.Windows.Forms.DataGridView();
-            this.colSymbol = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colText = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLabel = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colDashed = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.branchesControl1 = new FlowBreeze.Controls.BranchesControl();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBranchSpacing)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvBranches)).BeginInit();
             this.SuspendLayout();
             // 
             // lblBaseShape
@@ -65,111 +53,15 @@ namespace FlowBreeze.Forms
             this.cboBaseShape.Size = new System.Drawing.Size(342, 21);
             this.cboBaseShape.TabIndex = 1;
             // 
-            // lblBranchType
+            // branchesControl1
             // 
-            this.lblBranchType.AutoSize = true;
-            this.lblBranchType.Location = new System.Drawing.Point(12, 44);
-            this.lblBranchType.Name = "lblBranchType";
-            this.lblBranchType.Size = new System.Drawing.Size(90, 13);
-            this.lblBranchType.TabIndex = 2;
-            this.lblBranchType.Text = "Branch layout";
-            // 
-            // cboBranchType
-            // 
-            this.cboBranchType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboBranchType.FormattingEnabled = true;
-            this.cboBranchType.Location = new System.Drawing.Point(130, 41);
-            this.cboBranchType.Name = "cboBranchType";
-            this.cboBranchType.Size = new System.Drawing.Size(160, 21);
-            this.cboBranchType.TabIndex = 3;
-            // 
-            // lblBranchSpacing
-            // 
-            this.lblBranchSpacing.AutoSize = true;
-            this.lblBranchSpacing.Location = new System.Drawing.Point(12, 72);
-            this.lblBranchSpacing.Name = "lblBranchSpacing";
-            this.lblBranchSpacing.Size = new System.Drawing.Size(110, 13);
-            this.lblBranchSpacing.TabIndex = 4;
-            this.lblBranchSpacing.Text = "Spacing (cells)";
-            // 
-            // nudBranchSpacing
-            // 
-            this.nudBranchSpacing.Location = new System.Drawing.Point(130, 70);
-            this.nudBranchSpacing.Maximum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            0});
-            this.nudBranchSpacing.Name = "nudBranchSpacing";
-            this.nudBranchSpacing.Size = new System.Drawing.Size(60, 20);
-            this.nudBranchSpacing.TabIndex = 5;
-            this.nudBranchSpacing.Value = new decimal(new int[] {
-            2,
-            0,
-            0,
-            0});
-            // 
-            // chkBaseToBranches
-            // 
-            this.chkBaseToBranches.AutoSize = true;
-            this.chkBaseToBranches.Checked = true;
-            this.chkBaseToBranches.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkBaseToBranches.Location = new System.Drawing.Point(15, 99);
-            this.chkBaseToBranches.Name = "chkBaseToBranches";
-            this.chkBaseToBranches.Size = new System.Drawing.Size(260, 17);
-            this.chkBaseToBranches.TabIndex = 6;
-            this.chkBaseToBranches.Text = "Flowlines go from the base shape to the branches";
-            this.chkBaseToBranches.UseVisualStyleBackColor = true;
-            // 
-            // lblBranches
-            // 
-            this.lblBranches.AutoSize = true;
-            this.lblBranches.Location = new System.Drawing.Point(12, 126);
-            this.lblBranches.Name = "lblBranches";
-            this.lblBranches.Size = new System.Drawing.Size(300, 13);
-            this.lblBranches.TabIndex = 7;
-            this.lblBranches.Text = "Branches (rows without text are skipped)";
-            // 
-            // dgvBranches
-            // 
-            this.dgvBranches.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.branchesControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvBranches.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvBranches.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colSymbol,
-            this.colText,
-            this.colLabel,
-            this.colDashed});
-            this.dgvBranches.Location = new System.Drawing.Point(12, 144);
-            this.dgvBranches.Name = "dgvBranches";
-            this.dgvBranches.Size = new System.Drawing.Size(460, 180);
-            this.dgvBranches.TabIndex = 8;
-            this.dgvBranches.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvBranches_DefaultValuesNeeded);
-            // 
-            // colSymbol
-            // 
-            this.colSymbol.HeaderText = "Symbol";
-            this.colSymbol.Name = "colSymbol";
-            this.colSymbol.Width = 130;
-            // 
-            // colText
-            // 
-            this.colText.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colText.HeaderText = "Text";
-            this.colText.Name = "colText";
-            // 
-            // colLabel
-            // 
-            this.colLabel.HeaderText = "Label";
-            this.colLabel.Name = "colLabel";
-            this.colLabel.Width = 80;
-            // 
-            // colDashed
-            // 
-            this.colDashed.HeaderText = "Dashed";
-            this.colDashed.Name = "colDashed";
-            this.colDashed.Width = 50;
+            this.branchesControl1.Location = new System.Drawing.Point(0, 39);
+            this.branchesControl1.Name = "branchesControl1";
+            this.branchesControl1.Size = new System.Drawing.Size(484, 290);
+            this.branchesControl1.TabIndex = 2;
             // 
             // btnOK
             // 
@@ -178,7 +70,7 @@ namespace FlowBreeze.Forms
             this.btnOK.Location = new System.Drawing.Point(316, 334);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 9;
+            this.btnOK.TabIndex = 3;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
             // 
@@ -189,7 +81,7 @@ namespace FlowBreeze.Forms
             this.btnCancel.Location = new System.Drawing.Point(397, 334);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 10;
+            this.btnCancel.TabIndex = 4;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
@@ -202,13 +94,7 @@ namespace FlowBreeze.Forms
             this.ClientSize = new System.Drawing.Size(484, 369);
             this.Controls.Add(this.lblBaseShape);
             this.Controls.Add(this.cboBaseShape);
-            this.Controls.Add(this.lblBranchType);
-            this.Controls.Add(this.cboBranchType);
-            this.Controls.Add(this.lblBranchSpacing);
-            this.Controls.Add(this.nudBranchSpacing);
-            this.Controls.Add(this.chkBaseToBranches);
-            this.Controls.Add(this.lblBranches);
-            this.Controls.Add(this.dgvBranches);
+            this.Controls.Add(this.branchesControl1);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.MinimizeBox = false;
@@ -216,8 +102,6 @@ namespace FlowBreeze.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Insert Branches";
-            ((System.ComponentModel.ISupportInitialize)(this.nudBranchSpacing)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvBranches)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -227,17 +111,7 @@ namespace FlowBreeze.Forms
 
         private System.Windows.Forms.Label lblBaseShape;
         private System.Windows.Forms.ComboBox cboBaseShape;
-        private System.Windows.Forms.Label lblBranchType;
-        private System.Windows.Forms.ComboBox cboBranchType;
-        private System.Windows.Forms.Label lblBranchSpacing;
-        private System.Windows.Forms.NumericUpDown nudBranchSpacing;
-        private System.Windows.Forms.CheckBox chkBaseToBranches;
-        private System.Windows.Forms.Label lblBranches;
-        private System.Windows.Forms.DataGridView dgvBranches;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colSymbol;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colText;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colLabel;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn colDashed;
+        private FlowBreeze.Controls.BranchesControl branchesControl1;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

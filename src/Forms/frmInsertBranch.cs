@@ -13,20 +13,7 @@ namespace FlowBreeze.Forms
     {
         #region Private fields
 
-        private static readonly fbBranchType[] _branchTypes =
-        {
-            fbBranchType.Standard, fbBranchType.Inverted, fbBranchType.RightStandard,
-            fbBranchType.LeftStandard, fbBranchType.RightHanging, fbBranchType.LeftHanging
-        };
-
-        private static readonly string[] _branchTypeNames =
-        {
-            "Standard (below)", "Inverted (above)", "Right", "Left", "Right hanging", "Left hanging"
-        };
-
         private List<FlowchartShape> _shapes;
-        private List<Symbol> _symbols;
-        private string _defaultSymbolName;
         private BranchProperties _branchProperties;
 
         #endregion
@@ -38,8 +25,6 @@ namespace FlowBreeze.Forms
             InitializeComponent();
 
             _shapes = shapes;
-            _symbols = DataAccessXML.LoadActiveSymbolData();
-            FlowchartConfig config = DataAccessXML.LoadFlowchartConfig();
 
             // The base shapes are listed by text and cell; the last shape is preselected.
             int selectedIndex = 0;
@@ -52,20 +37,7 @@ namespace FlowBreeze.Forms
             }
             if (cboBaseShape.Items.Count > 0) cboBaseShape.SelectedIndex = selectedIndex;
 
-            cboBranchType.Items.AddRange(_branchTypeNames);
-            cboBranchType.SelectedIndex = 0;
-
-            // The branch symbols are the active symbols; new rows start with the default shape.
-            foreach (Symbol symbol in _symbols)
-            {
-                if (!colSymbol.Items.Contains(symbol.DisplayName)) colSymbol.Items.Add(symbol.DisplayName);
-            }
-            Symbol defaultSymbol = _symbols.Find(o => o.SymbolId == (int)config.DefaultShape);
-            if (defaultSymbol == null && _symbols.Count > 0) defaultSymbol = _symbols[0];
-            _defaultSymbolName = defaultSymbol != null ? defaultSymbol.DisplayName : null;
-
-            dgvBranches.Rows.Add(_defaultSymbolName, "", "", false);
-            dgvBranches.Rows.Add(_defaultSymbolName, "", "", false);
+            branchesControl1.LoadBranches();
         }
 
         #endregion
@@ -84,20 +56,11 @@ namespace FlowBreeze.Forms
 
         #region Event handling
 
-        private void dgvBranches_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
-        {
-            e.Row.Cells[colSymbol.Index].Value = _defaultSymbolName;
-            e.Row.Cells[colText.Index].Value = "";
-            e.Row.Cells[colLabel.Index].Value = "";
-            e.Row.Cells[colDashed.Index].Value = false;
-        }
-
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (this.DialogResult == DialogResult.OK)
             {
-                dgvBranches.EndEdit();
-                List<BranchItem> items = GetBranchItems();
+                List<BranchItem> items = branchesControl1.GetBranchItems();
 
                 if (cboBaseShape.SelectedIndex < 0)
                 {
@@ -112,54 +75,13 @@ namespace FlowBreeze.Forms
                 else
                 {
                     string baseShapeName = _shapes[cboBaseShape.SelectedIndex].ShapeName;
-                    _branchProperties = new BranchProperties()
-                    {
-                        AddBranches = true,
-                        IsNewBaseShape = false,
-                        BaseShapeName = baseShapeName,
-                        LastShapeName = baseShapeName,
-                        BranchType = _branchTypes[cboBranchType.SelectedIndex],
-                        BranchSpacing = (int)nudBranchSpacing.Value,
-                        IsBaseToBranches = chkBaseToBranches.Checked,
-                        HasLabels = items.Exists(o => o.Label.Length > 0),
-                        BranchItems = items
-                    };
+                    _branchProperties = branchesControl1.GetBranchProperties(items);
+                    _branchProperties.IsNewBaseShape = false;
+                    _branchProperties.BaseShapeName = baseShapeName;
+                    _branchProperties.LastShapeName = baseShapeName;
                 }
             }
             base.OnFormClosing(e);
-        }
-
-        #endregion
-
-        #region Private methods
-
-        /// <summary>
-        /// One item per grid row with text, in grid order.
-        /// </summary>
-        private List<BranchItem> GetBranchItems()
-        {
-            List<BranchItem> items = new List<BranchItem>();
-            foreach (DataGridViewRow row in dgvBranches.Rows)
-            {
-                if (row.IsNewRow) continue;
-
-                string text = Convert.ToString(row.Cells[colText.Index].Value).Trim();
-                if (text.Length == 0) continue;
-
-                string symbolName = Convert.ToString(row.Cells[colSymbol.Index].Value);
-                Symbol symbol = _symbols.Find(o => o.DisplayName == symbolName);
-                if (symbol == null) symbol = _symbols.Find(o => o.DisplayName == _defaultSymbolName);
-
-                items.Add(new BranchItem()
-                {
-                    Order = items.Count + 1,
-                    SymbolId = symbol != null ? symbol.SymbolId : 0,
-                    Text = text,
-                    Label = Convert.ToString(row.Cells[colLabel.Index].Value).Trim(),
-                    IsDashed = Convert.ToBoolean(row.Cells[colDashed.Index].Value)
-                });
-            }
-            return items;
         }
 
         #endregion

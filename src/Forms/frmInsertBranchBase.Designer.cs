@@ -39,23 +39,11 @@ namespace FlowBreeze.Forms
             this.lblBaseStyle = new System.Windows.Forms.Label();
             this.nudBaseStyle = new System.Windows.Forms.NumericUpDown();
             this.btnBaseStyle = new System.Windows.Forms.Button();
-            this.lblBranchType = new System.Windows.Forms.Label();
-            this.cboBranchType = new System.Windows.Forms.ComboBox();
-            this.lblBranchSpacing = new System.Windows.Forms.Label();
-            this.nudBranchSpacing = new System.Windows.Forms.NumericUpDown();
-            this.chkBaseToBranches = new System.Windows.Forms.CheckBox();
-            this.lblBranches = new System.Windows.Forms.Label();
-            this.dgvBranches = new System.Windows.Forms.DataGridView();
-            this.colSymbol = new System.Windows.Forms.DataGridViewComboBoxColumn();
-            this.colText = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colLabel = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.colDashed = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.branchesControl1 = new FlowBreeze.Controls.BranchesControl();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.grpBase.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudBaseStyle)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBranchSpacing)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvBranches)).BeginInit();
             this.SuspendLayout();
             // 
             // grpBase
@@ -179,111 +167,15 @@ namespace FlowBreeze.Forms
             this.btnBaseStyle.UseVisualStyleBackColor = true;
             this.btnBaseStyle.Click += new System.EventHandler(this.btnBaseStyle_Click);
             // 
-            // lblBranchType
+            // branchesControl1
             // 
-            this.lblBranchType.AutoSize = true;
-            this.lblBranchType.Location = new System.Drawing.Point(12, 160);
-            this.lblBranchType.Name = "lblBranchType";
-            this.lblBranchType.Size = new System.Drawing.Size(90, 13);
-            this.lblBranchType.TabIndex = 2;
-            this.lblBranchType.Text = "Branch layout";
-            // 
-            // cboBranchType
-            // 
-            this.cboBranchType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboBranchType.FormattingEnabled = true;
-            this.cboBranchType.Location = new System.Drawing.Point(130, 157);
-            this.cboBranchType.Name = "cboBranchType";
-            this.cboBranchType.Size = new System.Drawing.Size(160, 21);
-            this.cboBranchType.TabIndex = 3;
-            // 
-            // lblBranchSpacing
-            // 
-            this.lblBranchSpacing.AutoSize = true;
-            this.lblBranchSpacing.Location = new System.Drawing.Point(12, 188);
-            this.lblBranchSpacing.Name = "lblBranchSpacing";
-            this.lblBranchSpacing.Size = new System.Drawing.Size(110, 13);
-            this.lblBranchSpacing.TabIndex = 4;
-            this.lblBranchSpacing.Text = "Spacing (cells)";
-            // 
-            // nudBranchSpacing
-            // 
-            this.nudBranchSpacing.Location = new System.Drawing.Point(130, 186);
-            this.nudBranchSpacing.Maximum = new decimal(new int[] {
-            20,
-            0,
-            0,
-            0});
-            this.nudBranchSpacing.Name = "nudBranchSpacing";
-            this.nudBranchSpacing.Size = new System.Drawing.Size(60, 20);
-            this.nudBranchSpacing.TabIndex = 5;
-            this.nudBranchSpacing.Value = new decimal(new int[] {
-            2,
-            0,
-            0,
-            0});
-            // 
-            // chkBaseToBranches
-            // 
-            this.chkBaseToBranches.AutoSize = true;
-            this.chkBaseToBranches.Checked = true;
-            this.chkBaseToBranches.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.chkBaseToBranches.Location = new System.Drawing.Point(15, 215);
-            this.chkBaseToBranches.Name = "chkBaseToBranches";
-            this.chkBaseToBranches.Size = new System.Drawing.Size(260, 17);
-            this.chkBaseToBranches.TabIndex = 6;
-            this.chkBaseToBranches.Text = "Flowlines go from the base shape to the branches";
-            this.chkBaseToBranches.UseVisualStyleBackColor = true;
-            // 
-            // lblBranches
-            // 
-            this.lblBranches.AutoSize = true;
-            this.lblBranches.Location = new System.Drawing.Point(12, 242);
-            this.lblBranches.Name = "lblBranches";
-            this.lblBranches.Size = new System.Drawing.Size(300, 13);
-            this.lblBranches.TabIndex = 7;
-            this.lblBranches.Text = "Branches (rows without text are skipped)";
-            // 
-            // dgvBranches
-            // 
-            this.dgvBranches.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.branchesControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvBranches.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvBranches.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.colSymbol,
-            this.colText,
-            this.colLabel,
-            this.colDashed});
-            this.dgvBranches.Location = new System.Drawing.Point(12, 260);
-            this.dgvBranches.Name = "dgvBranches";
-            this.dgvBranches.Size = new System.Drawing.Size(460, 180);
-            this.dgvBranches.TabIndex = 8;
-            this.dgvBranches.DefaultValuesNeeded += new System.Windows.Forms.DataGridViewRowEventHandler(this.dgvBranches_DefaultValuesNeeded);
-            // 
-            // colSymbol
-            // 
-            this.colSymbol.HeaderText = "Symbol";
-            this.colSymbol.Name = "colSymbol";
-            this.colSymbol.Width = 130;
-            // 
-            // colText
-            // 
-            this.colText.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this.colText.HeaderText = "Text";
-            this.colText.Name = "colText";
-            // 
-            // colLabel
-            // 
-            this.colLabel.HeaderText = "Label";
-            this.colLabel.Name = "colLabel";
-            this.colLabel.Width = 80;
-            // 
-            // colDashed
-            // 
-            this.colDashed.HeaderText = "Dashed";
-            this.colDashed.Name = "colDashed";
-            this.colDashed.Width = 50;
+            this.branchesControl1.Location = new System.Drawing.Point(0, 155);
+            this.branchesControl1.Name = "branchesControl1";
+            this.branchesControl1.Size = new System.Drawing.Size(484, 290);
+            this.branchesControl1.TabIndex = 1;
             // 
             // btnOK
             // 
@@ -292,7 +184,7 @@ namespace FlowBreeze.Forms
             this.btnOK.Location = new System.Drawing.Point(316, 450);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 9;
+            this.btnOK.TabIndex = 2;
             this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
             // 
@@ -303,7 +195,7 @@ namespace FlowBreeze.Forms
             this.btnCancel.Location = new System.Drawing.Point(397, 450);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
-            this.btnCancel.TabIndex = 10;
+            this.btnCancel.TabIndex = 3;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             // 
@@ -315,13 +207,7 @@ namespace FlowBreeze.Forms
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(484, 485);
             this.Controls.Add(this.grpBase);
-            this.Controls.Add(this.lblBranchType);
-            this.Controls.Add(this.cboBranchType);
-            this.Controls.Add(this.lblBranchSpacing);
-            this.Controls.Add(this.nudBranchSpacing);
-            this.Controls.Add(this.chkBaseToBranches);
-            this.Controls.Add(this.lblBranches);
-            this.Controls.Add(this.dgvBranches);
+            this.Controls.Add(this.branchesControl1);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.MinimizeBox = false;
@@ -332,8 +218,6 @@ namespace FlowBreeze.Forms
             this.grpBase.ResumeLayout(false);
             this.grpBase.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nudBaseStyle)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.nudBranchSpacing)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.dgvBranches)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -352,17 +236,7 @@ namespace FlowBreeze.Forms
         private System.Windows.Forms.Label lblBaseStyle;
         private System.Windows.Forms.NumericUpDown nudBaseStyle;
         private System.Windows.Forms.Button btnBaseStyle;
-        private System.Windows.Forms.Label lblBranchType;
-        private System.Windows.Forms.ComboBox cboBranchType;
-        private System.Windows.Forms.Label lblBranchSpacing;
-        private System.Windows.Forms.NumericUpDown nudBranchSpacing;
-        private System.Windows.Forms.CheckBox chkBaseToBranches;
-        private System.Windows.Forms.Label lblBranches;
-        private System.Windows.Forms.DataGridView dgvBranches;
-        private System.Windows.Forms.DataGridViewComboBoxColumn colSymbol;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colText;
-        private System.Windows.Forms.DataGridViewTextBoxColumn colLabel;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn colDashed;
+        private FlowBreeze.Controls.BranchesControl branchesControl1;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCancel;
     }

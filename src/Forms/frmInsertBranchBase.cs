@@ -13,19 +13,6 @@ namespace FlowBreeze.Forms
     {
         #region Private fields
 
-        private static readonly fbBranchType[] _branchTypes =
-        {
-            fbBranchType.Standard, fbBranchType.Inverted, fbBranchType.RightStandard,
-            fbBranchType.LeftStandard, fbBranchType.RightHanging, fbBranchType.LeftHanging
-        };
-
-        private static readonly string[] _branchTypeNames =
-        {
-            "Standard (below)", "Inverted (above)", "Right", "Left", "Right hanging", "Left hanging"
-        };
-
-        private List<Symbol> _symbols;
-        private string _defaultSymbolName;
         private BranchProperties _branchProperties;
 
         #endregion
@@ -36,33 +23,19 @@ namespace FlowBreeze.Forms
         {
             InitializeComponent();
 
-            _symbols = DataAccessXML.LoadActiveSymbolData();
-            FlowchartConfig config = DataAccessXML.LoadFlowchartConfig();
-
             txtBaseCell.Text = cellAddress ?? string.Empty;
 
-            cboBranchType.Items.AddRange(_branchTypeNames);
-            cboBranchType.SelectedIndex = 0;
+            branchesControl1.LoadBranches();
 
-            // The symbols are the active symbols; the base and new rows start with the default
-            // shape.
-            foreach (Symbol symbol in _symbols)
+            // The base symbols are the active symbols; the base starts with the default shape.
+            foreach (Symbol symbol in branchesControl1.Symbols)
             {
-                if (!cboBaseSymbol.Items.Contains(symbol.DisplayName))
-                {
-                    cboBaseSymbol.Items.Add(symbol.DisplayName);
-                    colSymbol.Items.Add(symbol.DisplayName);
-                }
+                if (!cboBaseSymbol.Items.Contains(symbol.DisplayName)) cboBaseSymbol.Items.Add(symbol.DisplayName);
             }
-            Symbol defaultSymbol = _symbols.Find(o => o.SymbolId == (int)config.DefaultShape);
-            if (defaultSymbol == null && _symbols.Count > 0) defaultSymbol = _symbols[0];
-            _defaultSymbolName = defaultSymbol != null ? defaultSymbol.DisplayName : null;
 
             // Selecting the base symbol also sets the base style to the symbol's style.
-            if (_defaultSymbolName != null) cboBaseSymbol.SelectedItem = _defaultSymbolName;
-
-            dgvBranches.Rows.Add(_defaultSymbolName, "", "", false);
-            dgvBranches.Rows.Add(_defaultSymbolName, "", "", false);
+            string defaultSymbolName = branchesControl1.DefaultSymbolName;
+            if (defaultSymbolName != null) cboBaseSymbol.SelectedItem = defaultSymbolName;
         }
 
         #endregion
@@ -83,10 +56,10 @@ namespace FlowBreeze.Forms
 
         private void cboBaseSymbol_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Symbol symbol = GetSymbol(Convert.ToString(cboBaseSymbol.SelectedItem));
+            Symbol symbol = branchesControl1.GetSymbol(Convert.ToString(cboBaseSymbol.SelectedItem));
             if (symbol != null)
             {
-                SetBaseStyle(new SymbolInfo().GetStyle(_symbols, symbol.SymbolId));
+                SetBaseStyle(new SymbolInfo().GetStyle(branchesControl1.Symbols, symbol.SymbolId));
             }
         }
 
@@ -121,20 +94,11 @@ namespace FlowBreeze.Forms
             }
         }
 
-        private void dgvBranches_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
-        {
-            e.Row.Cells[colSymbol.Index].Value = _defaultSymbolName;
-            e.Row.Cells[colText.Index].Value = "";
-            e.Row.Cells[colLabel.Index].Value = "";
-            e.Row.Cells[colDashed.Index].Value = false;
-        }
-
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (this.DialogResult == DialogResult.OK)
             {
-                dgvBranches.EndEdit();
-                List<BranchItem> items = GetBranchItems();
+                List<BranchItem> items = branchesControl1.GetBranchItems();
 
                 if (String.IsNullOrEmpty(txtBaseCell.Text.Trim()))
                 {
@@ -148,21 +112,13 @@ namespace FlowBreeze.Forms
                 }
                 else
                 {
-                    Symbol baseSymbol = GetSymbol(Convert.ToString(cboBaseSymbol.SelectedItem));
-                    _branchProperties = new BranchProperties()
-                    {
-                        AddBranches = true,
-                        IsNewBaseShape = true,
-                        BaseShapeText = txtBaseText.Text.Trim(),
-                        BaseShapeCell = txtBaseCell.Text.Trim(),
-                        BaseSymbolId = baseSymbol != null ? baseSymbol.SymbolId : 0,
-                        BaseStyleId = (int)nudBaseStyle.Value,
-                        BranchType = _branchTypes[cboBranchType.SelectedIndex],
-                        BranchSpacing = (int)nudBranchSpacing.Value,
-                        IsBaseToBranches = chkBaseToBranches.Checked,
-                        HasLabels = items.Exists(o => o.Label.Length > 0),
-                        BranchItems = items
-                    };
+                    Symbol baseSymbol = branchesControl1.GetSymbol(Convert.ToString(cboBaseSymbol.SelectedItem));
+                    _branchProperties = branchesControl1.GetBranchProperties(items);
+                    _branchProperties.IsNewBaseShape = true;
+                    _branchProperties.BaseShapeText = txtBaseText.Text.Trim();
+                    _branchProperties.BaseShapeCell = txtBaseCell.Text.Trim();
+                    _branchProperties.BaseSymbolId = baseSymbol != null ? baseSymbol.SymbolId : 0;
+                    _branchProperties.BaseStyleId = (int)nudBaseStyle.Value;
                 }
             }
             base.OnFormClosing(e);
@@ -172,43 +128,9 @@ namespace FlowBreeze.Forms
 
         #region Private methods
 
-        private Symbol GetSymbol(string displayName)
-        {
-            Symbol symbol = _symbols.Find(o => o.DisplayName == displayName);
-            if (symbol == null) symbol = _symbols.Find(o => o.DisplayName == _defaultSymbolName);
-            return symbol;
-        }
-
         private void SetBaseStyle(int styleId)
         {
             nudBaseStyle.Value = Math.Max(nudBaseStyle.Minimum, Math.Min(nudBaseStyle.Maximum, styleId));
-        }
-
-        /// <summary>
-        /// One item per grid row with text, in grid order.
-        /// </summary>
-        private List<BranchItem> GetBranchItems()
-        {
-            List<BranchItem> items = new List<BranchItem>();
-            foreach (DataGridViewRow row in dgvBranches.Rows)
-            {
-                if (row.IsNewRow) continue;
-
-                string text = Convert.ToString(row.Cells[colText.Index].Value).Trim();
-                if (text.Length == 0) continue;
-
-                Symbol symbol = GetSymbol(Convert.ToString(row.Cells[colSymbol.Index].Value));
-
-                items.Add(new BranchItem()
-                {
-                    Order = items.Count + 1,
-                    SymbolId = symbol != null ? symbol.SymbolId : 0,
-                    Text = text,
-                    Label = Convert.ToString(row.Cells[colLabel.Index].Value).Trim(),
-                    IsDashed = Convert.ToBoolean(row.Cells[colDashed.Index].Value)
-                });
-            }
-            return items;
         }
 
         #endregion
