@@ -194,6 +194,8 @@ namespace FlowBreeze.Forms
                 {
                     cboFonts.SelectedIndex = 0;
                 }
+                // A font that is not installed selects nothing (no exception): fall back the same way.
+                if (cboFonts.SelectedIndex < 0) { cboFonts.SelectedIndex = 0; }
             }
             object[] fontSizes =
             {
