@@ -13,8 +13,8 @@ namespace FlowBreeze.Tests
     internal sealed class DialogDriver : IDisposable
     {
         private readonly List<KeyValuePair<Type, Action<Form>>> _answers = new List<KeyValuePair<Type, Action<Form>>>();
-        private readonly HashSet<Form> _answered = new HashSet<Form>();
         private readonly Timer _timer = new Timer { Interval = 40 };
+        private readonly Dictionary<Form, DateTime> _answered = new Dictionary<Form, DateTime>();
         private readonly Dictionary<Form, DateTime> _unanswered = new Dictionary<Form, DateTime>();
         public readonly List<string> Messages = new List<string>();
         public readonly List<Exception> Errors = new List<Exception>();
@@ -37,14 +37,25 @@ namespace FlowBreeze.Tests
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
-                if (!f.Visible || !f.Modal || _answered.Contains(f))
+                if (!f.Visible || !f.Modal)
                     continue;
+                if (_answered.ContainsKey(f))
+                {
+                    // A dialog that stays open after its answer (a check failed) would hang the run.
+                    if (DateTime.Now - _answered[f] > TimeSpan.FromSeconds(20))
+                    {
+                        Errors.Add(new InvalidOperationException("dialog still open after its answer: " + f.GetType().Name));
+                        _answered[f] = DateTime.MaxValue;
+                        f.Close();
+                    }
+                    continue;
+                }
                 var answer = _answers.FirstOrDefault(a => a.Key.IsInstanceOfType(f));
                 if (answer.Value != null)
                 {
                     // Run outside the tick, so that a dialog the answer opens gets answered too.
                     _answers.Remove(answer);
-                    _answered.Add(f);
+                    _answered[f] = DateTime.Now;
                     f.BeginInvoke((Action)(() =>
                     {
                         try { answer.Value(f); }
