@@ -28,13 +28,7 @@ namespace FlowBreeze.Forms
         /// </summary>
         private void InitializeComponent()
         {
-            this.grpSource = new System.Windows.Forms.GroupBox();
-            this.radShapes = new System.Windows.Forms.RadioButton();
-            this.radRange = new System.Windows.Forms.RadioButton();
-            this.lblRange = new System.Windows.Forms.Label();
-            this.txtRange = new System.Windows.Forms.TextBox();
-            this.btnSelectRange = new System.Windows.Forms.Button();
-            this.picFlowchart = new System.Windows.Forms.PictureBox();
+            this.imageSourceControl1 = new FlowBreeze.Controls.ImageSourceControl();
             this.lblImageType = new System.Windows.Forms.Label();
             this.cboImageType = new System.Windows.Forms.ComboBox();
             this.lblFolder = new System.Windows.Forms.Label();
@@ -45,77 +39,16 @@ namespace FlowBreeze.Forms
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
             this.folderBrowserDialog1 = new System.Windows.Forms.FolderBrowserDialog();
-            this.grpSource.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picFlowchart)).BeginInit();
             this.SuspendLayout();
             // 
-            // grpSource
+            // imageSourceControl1
             // 
-            this.grpSource.Controls.Add(this.radShapes);
-            this.grpSource.Controls.Add(this.radRange);
-            this.grpSource.Controls.Add(this.lblRange);
-            this.grpSource.Controls.Add(this.txtRange);
-            this.grpSource.Controls.Add(this.btnSelectRange);
-            this.grpSource.Location = new System.Drawing.Point(12, 12);
-            this.grpSource.Name = "grpSource";
-            this.grpSource.Size = new System.Drawing.Size(300, 100);
-            this.grpSource.TabIndex = 0;
-            this.grpSource.TabStop = false;
-            this.grpSource.Text = "Export";
-            // 
-            // radShapes
-            // 
-            this.radShapes.Location = new System.Drawing.Point(10, 18);
-            this.radShapes.Name = "radShapes";
-            this.radShapes.Size = new System.Drawing.Size(200, 20);
-            this.radShapes.TabIndex = 0;
-            this.radShapes.Text = "Shapes only";
-            this.radShapes.UseVisualStyleBackColor = true;
-            this.radShapes.CheckedChanged += new System.EventHandler(this.radShapes_CheckedChanged);
-            // 
-            // radRange
-            // 
-            this.radRange.Location = new System.Drawing.Point(10, 42);
-            this.radRange.Name = "radRange";
-            this.radRange.Size = new System.Drawing.Size(200, 20);
-            this.radRange.TabIndex = 1;
-            this.radRange.Text = "Worksheet range";
-            this.radRange.UseVisualStyleBackColor = true;
-            this.radRange.CheckedChanged += new System.EventHandler(this.radRange_CheckedChanged);
-            // 
-            // lblRange
-            // 
-            this.lblRange.AutoSize = true;
-            this.lblRange.Location = new System.Drawing.Point(26, 71);
-            this.lblRange.Name = "lblRange";
-            this.lblRange.Text = "Range:";
-            // 
-            // txtRange
-            // 
-            this.txtRange.Location = new System.Drawing.Point(72, 68);
-            this.txtRange.Name = "txtRange";
-            this.txtRange.Size = new System.Drawing.Size(140, 20);
-            this.txtRange.TabIndex = 2;
-            // 
-            // btnSelectRange
-            // 
-            this.btnSelectRange.Location = new System.Drawing.Point(218, 66);
-            this.btnSelectRange.Name = "btnSelectRange";
-            this.btnSelectRange.Size = new System.Drawing.Size(72, 23);
-            this.btnSelectRange.TabIndex = 3;
-            this.btnSelectRange.Text = "Select...";
-            this.btnSelectRange.UseVisualStyleBackColor = true;
-            this.btnSelectRange.Click += new System.EventHandler(this.btnSelectRange_Click);
-            // 
-            // picFlowchart
-            // 
-            this.picFlowchart.BackColor = System.Drawing.Color.White;
-            this.picFlowchart.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.picFlowchart.Location = new System.Drawing.Point(322, 18);
-            this.picFlowchart.Name = "picFlowchart";
-            this.picFlowchart.Size = new System.Drawing.Size(159, 94);
-            this.picFlowchart.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.picFlowchart.TabStop = false;
+            this.imageSourceControl1.Caption = "Export";
+            this.imageSourceControl1.Location = new System.Drawing.Point(12, 12);
+            this.imageSourceControl1.Name = "imageSourceControl1";
+            this.imageSourceControl1.RangePrompt = "Select the range to export as an image file";
+            this.imageSourceControl1.Size = new System.Drawing.Size(469, 100);
+            this.imageSourceControl1.TabIndex = 0;
             // 
             // lblImageType
             // 
@@ -198,8 +131,7 @@ namespace FlowBreeze.Forms
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
             this.ClientSize = new System.Drawing.Size(493, 257);
-            this.Controls.Add(this.grpSource);
-            this.Controls.Add(this.picFlowchart);
+            this.Controls.Add(this.imageSourceControl1);
             this.Controls.Add(this.lblImageType);
             this.Controls.Add(this.cboImageType);
             this.Controls.Add(this.lblFolder);
@@ -216,9 +148,6 @@ namespace FlowBreeze.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Export as Picture";
-            this.grpSource.ResumeLayout(false);
-            this.grpSource.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.picFlowchart)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -226,13 +155,7 @@ namespace FlowBreeze.Forms
 
         #endregion
 
-        private System.Windows.Forms.GroupBox grpSource;
-        private System.Windows.Forms.RadioButton radShapes;
-        private System.Windows.Forms.RadioButton radRange;
-        private System.Windows.Forms.Label lblRange;
-        private System.Windows.Forms.TextBox txtRange;
-        private System.Windows.Forms.Button btnSelectRange;
-        private System.Windows.Forms.PictureBox picFlowchart;
+        private FlowBreeze.Controls.ImageSourceControl imageSourceControl1;
         private System.Windows.Forms.Label lblImageType;
         private System.Windows.Forms.ComboBox cboImageType;
         private System.Windows.Forms.Label lblFolder;

@@ -12,8 +12,6 @@ namespace FlowBreeze.Forms
     public partial class frmExport : System.Windows.Forms.Form
     {
         private ImageExporter _imageExporter;
-        // The range the exporter's RangeImage was last captured from.
-        private string _capturedRangeAddress;
 
         public frmExport(ImageExporter imageExporter)
         {
@@ -32,7 +30,7 @@ namespace FlowBreeze.Forms
         {
             if (DialogResult == DialogResult.OK)
             {
-                if (!IsFormValid() || !CaptureTypedRange())
+                if (!IsFormValid() || !this.imageSourceControl1.CaptureTypedRange())
                 {
                     e.Cancel = true;
                     return;
@@ -53,12 +51,9 @@ namespace FlowBreeze.Forms
 
         #region Properties
 
-        /// <summary>
-        /// Anything other than the range option means shapes only.
-        /// </summary>
         public fbImageSource ImageSource
         {
-            get { return this.radRange.Checked ? fbImageSource.Range : fbImageSource.Shapes; }
+            get { return this.imageSourceControl1.ImageSource; }
         }
 
         public ImageFormat ImageFormat
@@ -112,9 +107,6 @@ namespace FlowBreeze.Forms
         private void InitializeFormControls()
         {
             this.txtFolder.Text = FileLocations.GetMyFlowchartsPath();
-            this.txtRange.Text = this._imageExporter.WorksheetRangeAddress;
-            if (this._imageExporter.RangeImage != null)
-                _capturedRangeAddress = this.txtRange.Text;
 
             this.cboImageType.Items.Add("BMP");
             this.cboImageType.Items.Add("GIF");
@@ -123,16 +115,7 @@ namespace FlowBreeze.Forms
             this.cboImageType.Items.Add("TIF");
             this.cboImageType.SelectedIndex = 3;
 
-            // The CheckedChanged handlers set the preview and the range controls.
-            if (this._imageExporter.ShapesImage != null)
-            {
-                this.radShapes.Checked = true;
-            }
-            else
-            {
-                this.radShapes.Enabled = false;
-                this.radRange.Checked = true;
-            }
+            this.imageSourceControl1.LoadImages(this._imageExporter);
         }
 
         /// <summary>
@@ -152,10 +135,9 @@ namespace FlowBreeze.Forms
                 message = @"You must select a folder to save your file.";
                 this.txtFolder.Focus();
             }
-            else if (this.radRange.Checked && string.IsNullOrEmpty(this.txtRange.Text.Trim()))
+            else if (this.imageSourceControl1.IsRangeMissing())
             {
                 message = @"You must enter the range to export.";
-                this.txtRange.Focus();
             }
 
             if (!string.IsNullOrEmpty(message))
@@ -164,84 +146,9 @@ namespace FlowBreeze.Forms
             return string.IsNullOrEmpty(message);
         }
 
-        /// <summary>
-        /// A range address typed into the box is captured before saving, unless it is the one
-        /// already captured.
-        /// </summary>
-        private bool CaptureTypedRange()
-        {
-            if (!this.radRange.Checked)
-                return true;
-
-            var rangeAddress = this.txtRange.Text.Trim();
-            if (rangeAddress == _capturedRangeAddress)
-                return true;
-
-            // CaptureRangeImage returns false for an invalid address.
-            if (!this._imageExporter.CaptureRangeImage(rangeAddress))
-            {
-                Messages.ShowInvalidRangeErrMessage();
-                this.txtRange.Focus();
-                return false;
-            }
-
-            _capturedRangeAddress = rangeAddress;
-            this.picFlowchart.Image = this._imageExporter.RangeImage;
-            return true;
-        }
-
-        private void SetRangeControls(bool enabled)
-        {
-            this.lblRange.Enabled = this.txtRange.Enabled = this.btnSelectRange.Enabled = enabled;
-        }
-
         #endregion
 
         #region Control Events
-
-        /// <summary>
-        /// CheckedChanged fires for both buttons, so only the newly checked one acts.
-        /// </summary>
-        private void radShapes_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.radShapes.Checked)
-            {
-                this.picFlowchart.Image = this._imageExporter.ShapesImage;
-                this.SetRangeControls(false);
-            }
-        }
-
-        private void radRange_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.radRange.Checked)
-            {
-                this.picFlowchart.Image = this._imageExporter.RangeImage;
-                this.SetRangeControls(true);
-            }
-        }
-
-        /// <summary>
-        /// An empty result from the prompt leaves the range and the preview unchanged.
-        /// </summary>
-        private void btnSelectRange_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                var rangeAddress = Utilities.PromptForRangeAddress(this, @"Select Range",
-                    @"Select the range to export as an image file", this.txtRange.Text.Trim());
-
-                if (!string.IsNullOrEmpty(rangeAddress))
-                {
-                    this.txtRange.Text = rangeAddress;
-                    this.CaptureTypedRange();
-                }
-            }
-            catch (Exception ex)
-            {
-                EventLogger.LogEvent(ex);
-                Messages.ShowRangeAccessErrMessage();
-            }
-        }
 
         private void btnBrowseFolder_Click(object sender, EventArgs e)
         {

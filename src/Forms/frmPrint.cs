@@ -14,8 +14,6 @@ namespace FlowBreeze.Forms
     public partial class frmPrint : System.Windows.Forms.Form
     {
         private ImageExporter _imageExporter;
-        // The range the exporter's RangeImage was last captured from.
-        private string _capturedRangeAddress;
 
         // The paper sizes offered, in list order, with their size in hundredths of an inch.
         private static readonly XlPaperSize[] _paperSizes =
@@ -41,7 +39,7 @@ namespace FlowBreeze.Forms
         {
             if (DialogResult == DialogResult.OK)
             {
-                if (!CaptureTypedRange())
+                if (!this.imageSourceControl1.CaptureTypedRange())
                 {
                     e.Cancel = true;
                     return;
@@ -78,7 +76,7 @@ namespace FlowBreeze.Forms
 
         public fbImageSource ImageSource
         {
-            get { return this.radRange.Checked ? fbImageSource.Range : fbImageSource.Shapes; }
+            get { return this.imageSourceControl1.ImageSource; }
         }
 
         /// <summary>
@@ -110,10 +108,6 @@ namespace FlowBreeze.Forms
         /// </summary>
         private void InitializeFormControls()
         {
-            this.txtRange.Text = this._imageExporter.WorksheetRangeAddress;
-            if (this._imageExporter.RangeImage != null)
-                _capturedRangeAddress = this.txtRange.Text;
-
             this.cboPaperSize.Items.AddRange(_paperNames);
             this.cboPaperSize.SelectedIndex = 0;
             this.radPortrait.Checked = true;
@@ -134,16 +128,7 @@ namespace FlowBreeze.Forms
                 EventLogger.LogEvent(ex);
             }
 
-            // The CheckedChanged handlers set the preview and the range controls.
-            if (this._imageExporter.ShapesImage != null)
-            {
-                this.radShapes.Checked = true;
-            }
-            else
-            {
-                this.radShapes.Enabled = false;
-                this.radRange.Checked = true;
-            }
+            this.imageSourceControl1.LoadImages(this._imageExporter);
         }
 
         /// <summary>
@@ -162,37 +147,6 @@ namespace FlowBreeze.Forms
             pageSettings.Landscape = settings.Orientation == XlPageOrientation.xlLandscape;
             pageSettings.Margins = new Margins((int)(settings.MarginLeft * 100), (int)(settings.MarginRight * 100),
                 (int)(settings.MarginTop * 100), (int)(settings.MarginBottom * 100));
-        }
-
-        /// <summary>
-        /// A range address typed into the box is captured before printing, unless it is the one
-        /// already captured.
-        /// </summary>
-        private bool CaptureTypedRange()
-        {
-            if (!this.radRange.Checked)
-                return true;
-
-            var rangeAddress = this.txtRange.Text.Trim();
-            if (rangeAddress.Length > 0 && rangeAddress == _capturedRangeAddress)
-                return true;
-
-            // CaptureRangeImage returns false for an empty or invalid address.
-            if (!this._imageExporter.CaptureRangeImage(rangeAddress))
-            {
-                Messages.ShowInvalidRangeErrMessage();
-                this.txtRange.Focus();
-                return false;
-            }
-
-            _capturedRangeAddress = rangeAddress;
-            this.picFlowchart.Image = this._imageExporter.RangeImage;
-            return true;
-        }
-
-        private void SetRangeControls(bool enabled)
-        {
-            this.lblRange.Enabled = this.txtRange.Enabled = this.btnSelectRange.Enabled = enabled;
         }
 
         #endregion
@@ -221,47 +175,6 @@ namespace FlowBreeze.Forms
                 e.Graphics.DrawImage(image, new RectangleF(bounds.Left, bounds.Top, (float)(width * scale), (float)(height * scale)));
             }
             e.HasMorePages = false;
-        }
-
-        private void radShapes_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.radShapes.Checked)
-            {
-                this.picFlowchart.Image = this._imageExporter.ShapesImage;
-                this.SetRangeControls(false);
-            }
-        }
-
-        private void radRange_CheckedChanged(object sender, EventArgs e)
-        {
-            if (this.radRange.Checked)
-            {
-                this.picFlowchart.Image = this._imageExporter.RangeImage;
-                this.SetRangeControls(true);
-            }
-        }
-
-        /// <summary>
-        /// An empty result from the prompt leaves the range and the preview unchanged.
-        /// </summary>
-        private void btnSelectRange_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                var rangeAddress = Utilities.PromptForRangeAddress(this, @"Select Range",
-                    @"Select the range to print", this.txtRange.Text.Trim());
-
-                if (!string.IsNullOrEmpty(rangeAddress))
-                {
-                    this.txtRange.Text = rangeAddress;
-                    this.CaptureTypedRange();
-                }
-            }
-            catch (Exception ex)
-            {
-                EventLogger.LogEvent(ex);
-                Messages.ShowRangeAccessErrMessage();
-            }
         }
 
         #endregion
