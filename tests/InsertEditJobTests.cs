@@ -175,6 +175,31 @@ namespace FlowBreeze.Tests
         }
 
         [Fact]
+        public void CrossoverWithoutAReadableConnectorSelectionTellsTheUser()
+        {
+            // The crossover dialog is reached only when the selection's COM type reads as a
+            // connector, which it can't under the stand-in: the user is told and nothing changes.
+            using (var s = new AddinSession())
+            {
+                Excel.Shape receive = AddShape(s, MsoAutoShapeType.msoShapeFlowchartProcess, "Receive", "C3");
+                Excel.Shape ship = AddShape(s, MsoAutoShapeType.msoShapeFlowchartProcess, "Ship", "C9");
+                Excel.Shape line = s.Sheet.Shapes.AddConnector(MsoConnectorType.msoConnectorStraight, 0, 0, 10, 10);
+                line.ConnectorFormat.BeginConnect(receive, 3);
+                line.ConnectorFormat.EndConnect(ship, 1);
+                line.Select();
+                WithFloatingWindows(false, () =>
+                {
+                    s.Click("adxFlowBreezeShowTPConnector");
+                    DialogDriver.Press(Pane<ADXTPInsertConnector>(s, "adxTPMgrItemConnectors"), "btnCrossover");
+                });
+
+                Assert.Contains("You must select a connector line before running this feature.", Assert.Single(s.Dialogs.Messages));
+                Assert.Equal(3, s.Sheet.Shapes.Count);
+                Assert.Equal(line.Name, Join(s, receive, ship).Name);
+            }
+        }
+
+        [Fact]
         public void VsmPaneAddsSymbolsDownTheSheet()
         {
             using (var s = new AddinSession())
