@@ -211,6 +211,7 @@ namespace FlowBreeze
                     cboFonts.SelectedIndex = 0;
                 }
             }
+            if (cboFonts.Items.Count > 0 && cboFonts.SelectedIndex < 0) { cboFonts.SelectedIndex = 0; }
         }
 
         /// <summary>

@@ -155,7 +155,7 @@ namespace FlowBreeze
                     decLabelAdder.AddBranchLabels(sheet, oShape, config, formatter);
                     
                     //  Add the Flow Line(s) from the previous shape
-                    if (rowOffset > 0 && previousShapeName.Length > 0)
+                    if (previousShapeName.Length > 0)
                     {
                         try
                         {

@@ -45,12 +45,13 @@ namespace FlowBreeze
 
                 var symbolInfo = new SymbolInfo();
 
-                // Excel collections are 1-based, so the loop runs from 1 to Count inclusive.
-                var shapeCount = shapes.Count;
+                // Formatting brings text boxes to the front, which renumbers the collection, so
+                // the shapes are taken before the loop.
+                var allShapes = new System.Collections.Generic.List<Shape>();
+                foreach (Shape s in shapes) allShapes.Add(s);
                 // loop through all the shapes
-                for (var i = 1; i <= shapeCount; i++)
+                foreach (var shp in allShapes)
                 {
-                    var shp = shapes.Item(i) as Shape;
 
                     // Shapes named "flowchart key", or starting with "template" or "group_box",
                     // keep their own look; they are still released below. The test is

@@ -148,10 +148,9 @@ namespace FlowBreeze
                 {
                     Shape shape = shapes.Item(index);
 
-                    // Only auto shapes are updated; text boxes and every other shape type,
-                    // including connectors, are released and skipped here. The first test is
-                    // already covered by the second.
-                    if (shape.Type == MsoShapeType.msoTextBox || shape.Type != MsoShapeType.msoAutoShape)
+                    // Only auto shapes and text boxes are updated; every other shape type,
+                    // including connectors, is released and skipped here.
+                    if (shape.Type != MsoShapeType.msoTextBox && shape.Type != MsoShapeType.msoAutoShape)
                     {
                         Utilities.MRCO(shape);
                         continue;
@@ -660,18 +659,15 @@ namespace FlowBreeze
                 List<ConnectionSitePair> endConnections = GetEndConnectors(sheet, modelShape.ShapeName);
 
                 // change to new autoShape
+                MsoAutoShapeType oldShapeType = xlShape.AutoShapeType;
                 xlShape.AutoShapeType = modelShape.AutoShapeType;
 
                 // reconnected new shape to former connections, adjusting for incompatible
                 // diagonal connections
                 ReconnectBeginAndEndConnectors(
-                    sheet, xlShape, true, beginConnections, modelShape.AutoShapeType);
-                // Called with oldShapeType set to the new type, and the shape's type has already
-                // been changed above, so both lookups in GetNewConnection use the same type. A
-                // flowline's site is remapped only when the new type maps some side to that same
-                // site number. Otherwise the flowline is attached to the default site.
+                    sheet, xlShape, true, beginConnections, oldShapeType);
                 ReconnectBeginAndEndConnectors(
-                    sheet, xlShape, false, endConnections, modelShape.AutoShapeType);
+                    sheet, xlShape, false, endConnections, oldShapeType);
             }
             catch (Exception ex)
             {

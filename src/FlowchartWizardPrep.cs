@@ -97,11 +97,9 @@ namespace FlowBreeze
                     Excel.Range nextCell = range.Offset[row, col];
                     nextCell.Value2 = data[i];
                     
-                    // Starts a new row after every chunkSize entries. The i > 0 guard means a
-                    // chunkSize of 1 never breaks after the first entry: entries 0 and 1 share row
-                    // 1 and every later entry gets its own row. With chunkSize 3, entries 0–2 fill
-                    // row 1 and entry 3 starts row 2.
-                    if (i > 0 && (i + 1) % chunkSize == 0)
+                    // Starts a new row after every chunkSize entries. With chunkSize 3, entries 0–2
+                    // fill row 1 and entry 3 starts row 2.
+                    if ((i + 1) % chunkSize == 0)
                     {
                         row++;
                         col = 0;
@@ -261,15 +259,15 @@ namespace FlowBreeze
                     // source is left untouched.
                     Excel.Worksheet defSheet = this.GetNewSheet(oBook, oSheet);
                     // Iterate cells as a "flat" list and then iterate that list applying syntax in order
-                    IterateCells(defSheet, isTopToBottom);
                     CleanupSheet(defSheet);
+                    IterateCells(defSheet, isTopToBottom);
                     Utilities.MRCO(defSheet);
                 }
                 else
                 {
                     // Iterate cells as a "flat" list and then iterate that list applying syntax in order
-                    IterateCells(oSheet, isTopToBottom);
                     CleanupSheet(oSheet);
+                    IterateCells(oSheet, isTopToBottom);
                 }
 
                 // Turns off the copy marquee left behind by the Copy/Paste in GetNewSheet.
@@ -458,10 +456,9 @@ namespace FlowBreeze
                         noConnect = true;
                     }
                     Excel.Range cell = (sheet as Excel._Worksheet).Range[cellCollection[i].Address, Type.Missing] as Excel.Range;
-                    // count is passed as 0 and totalCount as the entry count. That makes count <
-                    // totalCount true for every entry, so the last entry also gets a next-ID link
-                    // when it has branches.
-                    ApplyCellSyntax(cell, cellCollection[i].Text, id, 0, colCount, noConnect);
+                    // count is the entry's position and totalCount the entry count, so the last
+                    // entry gets no next-ID link.
+                    ApplyCellSyntax(cell, cellCollection[i].Text, id, i + 1, colCount, noConnect);
                     Utilities.MRCO(cell);
                     id += INCREMENT;
                 }

@@ -824,11 +824,10 @@ namespace FlowBreeze
                 // Let Excel determine the amount of rows of text
                 shape.AlternativeText = shapeText;
                 float height = shape.Height;
-                // Rows are counted in GridSize, but the overshoot test below multiplies by
-                // StandardColumnWidth. Unlike the flowchart count, no extra padding row is added
-                // here; SetVSMShapeDimensions adds it.
+                // Rows are counted in GridSize. Unlike the flowchart count, no extra padding row
+                // is added here; SetVSMShapeDimensions adds it.
                 rowCount = Convert.ToInt32(Math.Round((double)height / SheetLayout.GridSize, 0, MidpointRounding.AwayFromZero));
-                if (height - (rowCount * stdWidth) > XL.App.InchesToPoints(0.08))
+                if (height - (rowCount * SheetLayout.GridSize) > XL.App.InchesToPoints(0.08))
                 {
                     rowCount++;
                 }

@@ -65,11 +65,14 @@ namespace FlowBreeze
 						return true;
 
 					// otherwise show the trial form msg
-					frmTrial frmTrial = new frmTrial(em, "FlowBreeze");
-					frmTrial.ShowDialog();
+					EvaluationDialogResult trialCode;
+					using (frmTrial frmTrial = new frmTrial(em, "FlowBreeze"))
+					{
+						frmTrial.ShowDialog();
 
-					// check the dialog results
-					EvaluationDialogResult trialCode = frmTrial.EvaluationDialogResult;
+						// check the dialog results
+						trialCode = frmTrial.EvaluationDialogResult;
+					}
 
 					// A result of zero is treated as the user declining, and access is refused.
 					if ((int)trialCode == 0)
@@ -78,7 +81,7 @@ namespace FlowBreeze
 						return true;
 					else if (trialCode == EvaluationDialogResult.InstallLicense)
 					{
-						frmInstallLicense frm2 = new frmInstallLicense(null, pName);
+						using (frmInstallLicense frm2 = new frmInstallLicense(null, pName))
 						if (frm2.ShowDialog() == DialogResult.OK)
 						{
 							// After a license is installed, the loop condition lic == null ends
@@ -111,7 +114,7 @@ namespace FlowBreeze
 			{
 				string pName = product + productVersion.ToString();
 				EncryptedLicenseProvider licenseProvider = new EncryptedLicenseProvider();
-				frmInstallLicense frm = new frmInstallLicense(licenseProvider.GetEncryptedLicenseOrDefault(pName, FileLocations.GetLicenseFilePath()), pName);
+				using (frmInstallLicense frm = new frmInstallLicense(licenseProvider.GetEncryptedLicenseOrDefault(pName, FileLocations.GetLicenseFilePath()), pName))
 				if (frm.ShowDialog() == DialogResult.OK)
 				{
 					if (frm.License != null)

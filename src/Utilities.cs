@@ -329,9 +329,8 @@ namespace FlowBreeze
             {
                 //Calculate the closest cell if it were next to another:
                 Range curRange = shape.TopLeftCell;
-                // This compares tops of the current cell and the cell to its right. Both are in
-                // the same row, so they share a top and the neighbour's top is always returned.
-                Range apRange = curRange.Offset[0, 1]; //this will be used to add a shape
+                // This compares tops of the current cell and the cell below it.
+                Range apRange = curRange.Offset[1, 0]; //this will be used to add a shape
 
                 const int FACTOR = 100; //bias for how weighted the absolute value calc should be 
                 int diff1 = Convert.ToInt32(FACTOR * Math.Abs(shape.Top - Convert.ToSingle((double)curRange.Top)));

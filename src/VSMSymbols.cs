@@ -145,9 +145,7 @@ namespace FlowBreeze
 
 				switch (name)
 				{
-					// PullArrow1 is given the flip flag inverted, while the other pull arrows
-					// receive it unchanged.
-					case "PullArrow1": this.AddPullArrow1(sheet, address, !flip); break;
+					case "PullArrow1": this.AddPullArrow1(sheet, address, flip); break;
 					case "PullArrow2": this.AddPullArrow2(sheet, address, flip); break;
 					case "PullArrow3": this.AddPullArrow3(sheet, address, flip); break;
 					case "PullArrow4": this.AddPullArrow4(sheet, address, flip); break;

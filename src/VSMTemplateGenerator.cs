@@ -449,8 +449,8 @@ namespace FlowBreeze
             int column3 = column1;
 
             // Adjust the calculations so that they totally distribute to the max column, especially if this is not the last cell on the sheet
-            int leftColumnAddress2 = leftColumn + column2;
-            int leftColumnAddress3 = leftColumnAddress2 + column3;
+            int leftColumnAddress2 = leftColumn + column1;
+            int leftColumnAddress3 = leftColumnAddress2 + column2;
             
             // Identify the cell ranges
             string address1 = RangeUtilities.Cells2Address(topRow, leftColumn, topRow + 1, leftColumnAddress2 - 1);

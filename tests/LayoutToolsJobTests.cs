@@ -359,7 +359,7 @@ namespace FlowBreeze.Tests
         #region Rules
 
         [Fact]
-        public void ReAlignSnapsLeftToTheNearerColumnEdgeAndTopToItsRowAndLeavesLabels()
+        public void ReAlignSnapsToTheNearerColumnAndRowEdgeAndLeavesLabels()
         {
             using (var s = new AddinSession())
             {
@@ -367,13 +367,13 @@ namespace FlowBreeze.Tests
                 var nearRight = AddSymbol(s, "B", "C6", MsoAutoShapeType.msoShapeFlowchartProcess);
                 var label = s.Sheet.Shapes.AddTextbox(MsoTextOrientation.msoTextOrientationHorizontal, 231, 101, 40, 15);
                 nearLeft.Left = 96 + 20;    // column C starts at 96, D at 144
-                nearLeft.Top = 15 + 12;     // row 2 starts at 15
+                nearLeft.Top = 15 + 12;     // row 2 starts at 15, row 3 at 30
                 nearRight.Left = 96 + 30;
 
                 s.Click("adxFlowBreezeReAlignShapes");
 
                 Assert.Equal(96f, nearLeft.Left);
-                Assert.Equal(15f, nearLeft.Top);
+                Assert.Equal(30f, nearLeft.Top);
                 Assert.Equal(144f, nearRight.Left);
                 Assert.Equal(231f, label.Left);
                 Assert.Equal(101f, label.Top);

@@ -133,6 +133,7 @@ namespace FlowBreeze.Controls
                     this.cboFonts.SelectedIndex = 0;
                 }
             }
+            if (this.cboFonts.Items.Count > 0 && this.cboFonts.SelectedIndex < 0) { this.cboFonts.SelectedIndex = 0; }
         }
 
         private void InsertLabel()

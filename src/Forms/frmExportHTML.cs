@@ -563,12 +563,15 @@ namespace FlowBreeze.Forms
                 var imageMap = string.Empty;
                 if (this.IncludeLinks)
                 {
-                    // The map coordinates are built from the full-size image dimensions stored by
-                    // SetFormImage. An empty map string means the source has no links to emit, and
-                    // then no usemap attribute is written.
+                    // The map coordinates are built for the image the map is used on: the thumbnail
+                    // when there is one, else the full-size image stored by SetFormImage. An empty
+                    // map string means the source has no links to emit, and then no usemap
+                    // attribute is written.
+                    var mapWidth = this.HasThumbnail ? this.ThumbnailWidth : _imageWidth;
+                    var mapHeight = this.HasThumbnail ? this.ThumbnailHeight : _imageHeight;
                     imageMap = this.radRange.Checked
-                        ? this._imageExporter.GetRangeHyperlinkMap(this.txtRange.Text.Trim(), this.ExternalLinksOnly, _imageWidth, _imageHeight)
-                        : this._imageExporter.GetShapesHyperlinkMap(this.ExternalLinksOnly, _imageWidth, _imageHeight);
+                        ? this._imageExporter.GetRangeHyperlinkMap(this.txtRange.Text.Trim(), this.ExternalLinksOnly, mapWidth, mapHeight)
+                        : this._imageExporter.GetShapesHyperlinkMap(this.ExternalLinksOnly, mapWidth, mapHeight);
                     hasHyperlinks = !string.IsNullOrEmpty(imageMap);
                 }
 
