@@ -76,6 +76,7 @@ namespace FlowBreeze
                 // Failures here are logged and swallowed, so a caption problem never stops the
                 // add-in from loading.
                 SetRibbonProps(btEdition.NotSet);
+                SetDisabledToolbarControls();
             }
             catch (Exception err)
             {
@@ -316,10 +317,109 @@ namespace FlowBreeze
                 {
                     adxFlowBreezeSymbolKey.Enabled = !flowchartInProgess;
                 }
+
+                SetDisabledToolbarControls();
             }
             catch (Exception err)
             {
                 EventLogger.LogEvent(err);
+            }
+        }
+
+        /// <summary>
+        /// Disables each of the add-in's own ribbon controls that DisabledToolbarControls.xml marks
+        /// disabled: a _Group flag covers its whole group and a _Menu flag its menu. Excel's
+        /// built-in controls (IdMso) are left alone.
+        /// </summary>
+        private void SetDisabledToolbarControls()
+        {
+            DisabledToolbarControls dtc = DataAccessXML.LoadDisabledToolbarControls();
+            if (dtc == null)
+            {
+                return;
+            }
+
+            DisableControl(dtc.Flowcharting_Group, adxRibbonGroupFlowcharting);
+            DisableControl(dtc.Insert_Group, adxRibbonGroupInsert);
+            DisableControl(dtc.Edit_Group, adxRibbonGroupEdit);
+            DisableControl(dtc.Layout_Group, adxRibbonGroupLayout);
+            DisableControl(dtc.Select_Group, adxRibbonGroupSelect);
+            DisableControl(dtc.Connectors_Group, adxRibbonGroupConnectors);
+            DisableControl(dtc.Tools_Group, adxRibbonGroupTools);
+            DisableControl(dtc.Help_Group, adxRibbonGroupHelp);
+            DisableControl(dtc.StartFlowcharting, adxFlowBreezeStartFlowcharting);
+            DisableControl(dtc.StopFlowcharting, adxFlowBreezeStopFlowcharting);
+            DisableControl(dtc.Settings, adxFlowBreezeSettings);
+            DisableControl(dtc.FlowchartWizard_Menu, adxRibbonMenuFlowchartWizard);
+            DisableControl(dtc.FlowchartWizard_FlowchartWizard, adxFlowBreezeFlowchartWizard);
+            DisableControl(dtc.FlowchartWizard_TransposeColumnsToRows, adxFlowBreezeTranspose);
+            DisableControl(dtc.FlowchartWizard_ApplyParsingSyntax, adxFlowBreezeApplyParsingSyntax);
+            DisableControl(dtc.Templates_Menu, adxRibbonMenuTemplates);
+            DisableControl(dtc.Templates_CreateTemplate, adxFlowBreezeCreateTemplate);
+            DisableControl(dtc.Templates_CreateVSMTemplate, adxFlowBreezeCreateVSMTemplate);
+            DisableControl(dtc.Templates_LoadTemplate, adxFlowBreezeLoadTemplate);
+            DisableControl(dtc.Export_Menu, adxRibbonMenuExport);
+            DisableControl(dtc.Export_ExportAsPicture, adxFlowBreezeExportPicture);
+            DisableControl(dtc.Export_ExportToWebPage, adxFlowBreezeExportHTML);
+            DisableControl(dtc.AddShapes, adxFlowBreezeShowTPShapes);
+            DisableControl(dtc.AddConnectors, adxFlowBreezeShowTPConnector);
+            DisableControl(dtc.VSMSymbols, adxFlowBreezeShowTPVSM);
+            DisableControl(dtc.Branch, adxFlowBreezeInsertBranch);
+            DisableControl(dtc.GroupBox, adxFlowBreezeGroupBox);
+            DisableControl(dtc.DecisionBlocks, adxFlowBreezeDecisionBlocks);
+            DisableControl(dtc.PrintFlowchartImage, adxFlowBreezePrintPicture);
+            DisableControl(dtc.ApplyStyles, adxFlowBreezeApplyStyles);
+            DisableControl(dtc.EditFlowchart, adxFlowBreezeFlowchartEditor);
+            DisableControl(dtc.Layout_Menu, adxRibbonMenuLayout);
+            DisableControl(dtc.Layout_ReAlignShapes, adxFlowBreezeReAlignShapes);
+            DisableControl(dtc.Layout_AlignOrDistribute, adxRibbonMenuAlign);
+            DisableControl(dtc.Layout_Order, adxRibbonMenuOrder);
+            DisableControl(dtc.Grid_Menu, adxRibbonMenuGrid);
+            DisableControl(dtc.Grid_CreateGrid, adxFlowBreezeCreateGrid);
+            DisableControl(dtc.Grid_ClearShading, adxFlowBreezeClearShading);
+            DisableControl(dtc.GroupShapes_Menu, adxRibbonMenuGroupShapes);
+            DisableControl(dtc.GroupShapes_GroupAllShapes, adxFlowBreezeGroupAllShapes);
+            DisableControl(dtc.GroupShapes_UngroupAllShapes, adxFlowBreezeUngroupAllShapes);
+            DisableControl(dtc.SelectShapes_Menu, adxRibbonMenuSelectShapes);
+            DisableControl(dtc.SelectShapes_SelectionTool, adxFlowBreezeSelectionTool);
+            DisableControl(dtc.SelectShapes_Symbols, adxFlowBreezeSelectSymbols);
+            DisableControl(dtc.SelectShapes_Connectors, adxFlowBreezeSelectConnectors);
+            DisableControl(dtc.SelectShapes_Labels, adxFlowBreezeSelectLabels);
+            DisableControl(dtc.Straighten, adxFlowBreezeStraightenConnectors);
+            DisableControl(dtc.Split, adxFlowBreezeSplitConnector);
+            DisableControl(dtc.SymbolKey, adxFlowBreezeSymbolKey);
+            DisableControl(dtc.ExtractText, adxFlowBreezeExtractText);
+            DisableControl(dtc.Help_Menu, adxRibbonMenuHelp);
+            DisableControl(dtc.Help_OpenHelpFile, adxFlowBreezeOpenHelp);
+            DisableControl(dtc.Help_CheckForUpdates, adxFlowBreezeCheckForUpdates);
+            DisableControl(dtc.Help_Register, adxFlowBreezeRegister);
+            DisableControl(dtc.Help_FileLocations, adxFlowBreezeFileLocations);
+            DisableControl(dtc.Help_ImportExportSettings, adxFlowBreezeSettingsIO);
+            DisableControl(dtc.Help_DisableControls, adxFlowBreezeDisableControls);
+            DisableControl(dtc.Help_About, adxFlowBreezeAbout);
+        }
+
+        private static void DisableControl(bool isDisabled, System.ComponentModel.Component control)
+        {
+            if (!isDisabled)
+            {
+                return;
+            }
+
+            if (control is ADXRibbonGroup)
+            {
+                foreach (System.ComponentModel.Component child in ((ADXRibbonGroup)control).Controls)
+                {
+                    DisableControl(true, child);
+                }
+            }
+            else if (control is ADXRibbonMenu)
+            {
+                ((ADXRibbonMenu)control).Enabled = false;
+            }
+            else if (control is ADXRibbonButton && string.IsNullOrEmpty(((ADXRibbonButton)control).IdMso))
+            {
+                ((ADXRibbonButton)control).Enabled = false;
             }
         }
 

@@ -425,6 +425,23 @@ namespace FlowBreeze
         }
 
         /// <summary>
+        /// Gets the path the license file is read from: the FlowBreeze4.lic file that
+        /// GetLicenseFilePath finds.
+        /// </summary>
+        public static string GetLicenseFileReadPath()
+        {
+            return GetLicenseFilePath();
+        }
+
+        /// <summary>
+        /// Gets the path the license file is written to: FlowBreeze4.lic in the storage folder.
+        /// </summary>
+        public static string GetLicenseFileWritePath()
+        {
+            return Path.Combine(FileLocations.GetFlowBreezeStorageFolderPath(), "FlowBreeze4.lic");
+        }
+
+        /// <summary>
         /// Gets the full license path for the FlowBreeze4.lic file.
         /// </summary>
         public static string GetLicenseFilePath()

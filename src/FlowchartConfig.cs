@@ -105,6 +105,10 @@ namespace FlowBreeze
         private string m_LogPath;
         private string m_DatabaseVersion;
         private string m_ConfigVersion;
+        private int m_XLOffset1;
+        private int m_XLOffset2;
+        private int m_XLOffset3;
+        private string m_XLOffset4;
 
         /// <summary>
         /// A free-form string with no parsing or comparison in this class. Null when the XML has no
@@ -1104,6 +1108,30 @@ namespace FlowBreeze
                 m_VerticalAlignment = (Microsoft.Office.Interop.Excel.XlVAlign)value;
             }
         }
+
+        public int XLOffset1
+        {
+            get { return m_XLOffset1; }
+            set { m_XLOffset1 = value; }
+        }
+
+        public int XLOffset2
+        {
+            get { return m_XLOffset2; }
+            set { m_XLOffset2 = value; }
+        }
+
+        public int XLOffset3
+        {
+            get { return m_XLOffset3; }
+            set { m_XLOffset3 = value; }
+        }
+
+        public string XLOffset4
+        {
+            get { return m_XLOffset4; }
+            set { m_XLOffset4 = value; }
+        }
 #endregion
 
         #region Object Members
@@ -1216,6 +1244,10 @@ namespace FlowBreeze
             newConfig.UseFloatingWindows = oldConfig.UseFloatingWindows;
             newConfig.UseTempStartLocation = oldConfig.UseTempStartLocation;
             newConfig.VerticalAlignment = oldConfig.VerticalAlignment;
+            newConfig.XLOffset1 = oldConfig.XLOffset1;
+            newConfig.XLOffset2 = oldConfig.XLOffset2;
+            newConfig.XLOffset3 = oldConfig.XLOffset3;
+            newConfig.XLOffset4 = oldConfig.XLOffset4;
         }
     }
     #endregion

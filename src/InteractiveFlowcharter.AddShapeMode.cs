@@ -793,7 +793,10 @@ namespace FlowBreeze
 			}
 			catch (System.Runtime.InteropServices.COMException err)
 			{
+				// Excel refuses a terminator cell that isn't one, such as "ZZ0".
 				EventLogger.LogEvent(err);
+				Messages.ShowErrMsg(GetTerminatorErrorMessage(), "FlowBreeze");
+				UnsinkWorksheetEvents();
 			}
 			catch (Exception err)
 			{

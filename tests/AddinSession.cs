@@ -1,6 +1,10 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using AddinExpress.MSO;
+using Microsoft.Office.Core;
 using Excel = Microsoft.Office.Interop.Excel;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
@@ -30,11 +34,16 @@ namespace FlowBreeze.Tests
             get { return (Excel.Worksheet)App.ActiveSheet; }
         }
 
+        /// <summary>A field of the add-in's module, such as a ribbon control, by its name.</summary>
+        public T Field<T>(string name)
+        {
+            return (T)typeof(AddinModule).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Module);
+        }
+
         /// <summary>Clicks a ribbon button of the add-in by its field name in AddinModule.</summary>
         public void Click(string buttonName)
         {
-            var field = typeof(AddinModule).GetField(buttonName, BindingFlags.NonPublic | BindingFlags.Instance);
-            ((ADXRibbonButton)field.GetValue(Module)).PerformClick();
+            Field<ADXRibbonButton>(buttonName).PerformClick();
         }
 
         /// <summary>Types a value into a cell, which raises the sheet's Change event.</summary>
@@ -45,10 +54,25 @@ namespace FlowBreeze.Tests
             Sheet.RaiseChange(cell);
         }
 
-        /// <summary>The sheet's shape with the given text, or null.</summary>
+        public static List<Excel.Shape> Connectors(Excel.Worksheet sheet)
+        {
+            return sheet.Shapes.Cast<Excel.Shape>().Where(x => x.Connector == MsoTriState.msoTrue).ToList();
+        }
+
+        public static string Cell(Excel.Worksheet sheet, string address)
+        {
+            return Convert.ToString(sheet.Range[address].Value2);
+        }
+
+        /// <summary>The active sheet's shape with the given text, or null.</summary>
         public Excel.Shape Shape(string text)
         {
-            foreach (Excel.Shape s in Sheet.Shapes)
+            return Shape(Sheet, text);
+        }
+
+        public static Excel.Shape Shape(Excel.Worksheet sheet, string text)
+        {
+            foreach (Excel.Shape s in sheet.Shapes)
             {
                 try
                 {
@@ -69,6 +93,58 @@ namespace FlowBreeze.Tests
             Dialogs.Dispose();
             if (Dialogs.Errors.Count > 0)
                 throw new AggregateException(Dialogs.Errors);
+        }
+    }
+
+    /// <summary>
+    /// The settings folder's files and the event log as they were, put back on Dispose, with a
+    /// temporary folder for the test's own files.
+    /// </summary>
+    internal sealed class KeptSettings : IDisposable
+    {
+        private readonly string _folder = FileLocations.GetFlowBreezeStorageFolderPath();
+        private readonly Dictionary<string, byte[]> _files;
+        private readonly string _log;
+        private readonly byte[] _logBytes;
+        public readonly string Temp = Path.Combine(Path.GetTempPath(), "FlowBreezeTests-" + Guid.NewGuid().ToString("N"));
+
+        public KeptSettings()
+        {
+            _files = Directory.GetFiles(_folder).ToDictionary(f => f, System.IO.File.ReadAllBytes);
+            _log = FileLocations.GetLogPath();
+            _logBytes = System.IO.File.Exists(_log) ? System.IO.File.ReadAllBytes(_log) : null;
+            Directory.CreateDirectory(Temp);
+        }
+
+        /// <summary>Keeps the settings, then saves the config with the change.</summary>
+        public static KeptSettings WithConfig(Action<FlowchartConfig> change)
+        {
+            var kept = new KeptSettings();
+            FlowchartConfig config = DataAccessXML.LoadFlowchartConfig();
+            change(config);
+            DataAccessXML.SaveFlowchartConfig(config);
+            return kept;
+        }
+
+        public string File(string name)
+        {
+            return Path.Combine(Temp, name);
+        }
+
+        public void Dispose()
+        {
+            // A settings file whose reading failed is left open until its stream is finalized.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            foreach (string f in Directory.GetFiles(_folder).Where(f => !_files.ContainsKey(f)))
+                System.IO.File.Delete(f);
+            foreach (var f in _files)
+                System.IO.File.WriteAllBytes(f.Key, f.Value);
+            if (_logBytes != null)
+                System.IO.File.WriteAllBytes(_log, _logBytes);
+            else if (System.IO.File.Exists(_log))
+                System.IO.File.Delete(_log);
+            Directory.Delete(Temp, true);
         }
     }
 }

@@ -42,7 +42,7 @@ namespace FlowBreeze.Tests
                 if (_answered.ContainsKey(f))
                 {
                     // A dialog that stays open after its answer (a check failed) would hang the run.
-                    if (DateTime.Now - _answered[f] > TimeSpan.FromSeconds(20))
+                    if (DateTime.Now > _answered[f])
                     {
                         Errors.Add(new InvalidOperationException("dialog still open after its answer: " + f.GetType().Name));
                         _answered[f] = DateTime.MaxValue;
@@ -55,7 +55,7 @@ namespace FlowBreeze.Tests
                 {
                     // Run outside the tick, so that a dialog the answer opens gets answered too.
                     _answers.Remove(answer);
-                    _answered[f] = DateTime.Now;
+                    _answered[f] = DateTime.Now.AddSeconds(20);
                     f.BeginInvoke((Action)(() =>
                     {
                         try { answer.Value(f); }
@@ -64,7 +64,9 @@ namespace FlowBreeze.Tests
                 }
                 else if (f is frmTrial)
                 {
+                    // Continue is disabled once the trial has expired: the dialog then stays open.
                     TrialDialogs++;
+                    _answered[f] = DateTime.Now.AddSeconds(1);
                     Press(f, "btnContinue");
                 }
                 else if (f.GetType().Name == "MessageBoxForm")
@@ -105,10 +107,13 @@ namespace FlowBreeze.Tests
             Find<Control>(parent, name).Text = text;
         }
 
+        /// <summary>Stops answering; an answer left unused means its dialog was never shown.</summary>
         public void Dispose()
         {
             _timer.Stop();
             _timer.Dispose();
+            foreach (var answer in _answers)
+                Errors.Add(new InvalidOperationException("dialog never shown: " + answer.Key.Name));
         }
     }
 }

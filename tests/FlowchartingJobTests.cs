@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using AddinExpress.MSO;
@@ -11,6 +9,7 @@ using FlowBreeze.Forms;
 using Microsoft.Office.Core;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
+using static FlowBreeze.Tests.AddinSession;
 
 namespace FlowBreeze.Tests
 {
@@ -22,40 +21,6 @@ namespace FlowBreeze.Tests
     {
         #region helpers
 
-        /// <summary>Keeps the settings files as they were and puts them back afterwards.</summary>
-        private sealed class KeptSettings : IDisposable
-        {
-            private readonly string _dir = FileLocations.GetFlowBreezeStorageFolderPath();
-            private readonly Dictionary<string, byte[]> _files;
-
-            public KeptSettings()
-            {
-                _files = Directory.GetFiles(_dir, "*.xml").ToDictionary(f => f, File.ReadAllBytes);
-            }
-
-            public void Dispose()
-            {
-                foreach (string f in Directory.GetFiles(_dir, "*.xml").Where(f => !_files.ContainsKey(f)))
-                    File.Delete(f);
-                foreach (var kv in _files.Where(kv => !File.Exists(kv.Key) || !File.ReadAllBytes(kv.Key).SequenceEqual(kv.Value)))
-                    File.WriteAllBytes(kv.Key, kv.Value);
-            }
-        }
-
-        private static KeptSettings WithConfig(Action<FlowchartConfig> change)
-        {
-            var kept = new KeptSettings();
-            FlowchartConfig config = DataAccessXML.LoadFlowchartConfig();
-            change(config);
-            DataAccessXML.SaveFlowchartConfig(config);
-            return kept;
-        }
-
-        private static T Field<T>(AddinSession s, string name)
-        {
-            return (T)typeof(AddinModule).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Module);
-        }
-
         private static string Selected(AddinSession s)
         {
             return ((Excel.Range)s.App.Selection).get_Address(false, false);
@@ -65,16 +30,6 @@ namespace FlowBreeze.Tests
         private static void TypeNext(AddinSession s, string text)
         {
             s.Type(Selected(s), text);
-        }
-
-        private static List<Excel.Shape> Connectors(Excel.Worksheet sheet)
-        {
-            return sheet.Shapes.Cast<Excel.Shape>().Where(x => x.Connector == MsoTriState.msoTrue).ToList();
-        }
-
-        private static Excel.Shape Shape(Excel.Worksheet sheet, string text)
-        {
-            return sheet.Shapes.Cast<Excel.Shape>().FirstOrDefault(x => x.Connector == MsoTriState.msoFalse && x.TextFrame.Characters().Text == text);
         }
 
         private static Excel.Shape Flowline(Excel.Worksheet sheet, Excel.Shape from, Excel.Shape to)
@@ -106,11 +61,6 @@ namespace FlowBreeze.Tests
             Assert.Equal(Math.Abs(a[1] - b[1]), line.Height, 1);
         }
 
-        private static string Cell(Excel.Worksheet sheet, string address)
-        {
-            return Convert.ToString(sheet.Range[address].Value2);
-        }
-
         /// <summary>The wizard is modeless: after the click it is found open and answered there.</summary>
         private static frmFlowchartWizard OpenWizard()
         {
@@ -130,7 +80,7 @@ namespace FlowBreeze.Tests
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 using (var s = new AddinSession())
                 {
-                    Assert.Equal("FlowBreeze (Trial)", Field<ADXRibbonTab>(s, "adxFlowBreezeRibbonTab").Caption);
+                    Assert.Equal("FlowBreeze (Trial)", s.Field<ADXRibbonTab>("adxFlowBreezeRibbonTab").Caption);
                     Assert.Equal(1033, Thread.CurrentThread.CurrentCulture.LCID);
                 }
             }
@@ -173,7 +123,7 @@ namespace FlowBreeze.Tests
                 // The typed text moved from the cells into the shapes.
                 Assert.Null(s.Sheet.Range["C3"].Value2);
                 Assert.Empty(s.Dialogs.Messages);
-                Assert.False(Field<ADXRibbonButton>(s, "adxFlowBreezeStartFlowcharting").Enabled);
+                Assert.False(s.Field<ADXRibbonButton>("adxFlowBreezeStartFlowcharting").Enabled);
             }
         }
 
@@ -194,7 +144,7 @@ namespace FlowBreeze.Tests
                 s.Click("adxFlowBreezeStopFlowcharting");
             }
 
-            using (WithConfig(c => c.FlowDirection = fbFlowDirection.LeftToRight))
+            using (KeptSettings.WithConfig(c => c.FlowDirection = fbFlowDirection.LeftToRight))
             using (var s = new AddinSession())
             {
                 // Left to right: same row, the column spacing past the shape's last column.
@@ -254,8 +204,8 @@ namespace FlowBreeze.Tests
                 Assert.Equal(MsoAutoShapeType.msoShapeFlowchartTerminator, done.AutoShapeType);
                 Assert.Equal(terminatorCell, done.TopLeftCell.get_Address(false, false));
                 AssertJoins(s.Sheet, s.Shape("Do the work"), fbShapeSide.Bottom, done, fbShapeSide.Top);
-                Assert.True(Field<ADXRibbonButton>(s, "adxFlowBreezeStartFlowcharting").Enabled);
-                Assert.False(Field<ADXRibbonButton>(s, "adxFlowBreezeStopFlowcharting").Enabled);
+                Assert.True(s.Field<ADXRibbonButton>("adxFlowBreezeStartFlowcharting").Enabled);
+                Assert.False(s.Field<ADXRibbonButton>("adxFlowBreezeStopFlowcharting").Enabled);
 
                 // The session is over: typing makes no shape.
                 s.Type("C40", "After");
@@ -264,7 +214,7 @@ namespace FlowBreeze.Tests
         }
 
         [Fact]
-        public void StopAddsNoTerminatorWhenDeclinedOrAlreadyEnded()
+        public void StopAddsNoTerminatorWhenDeclinedAlreadyEndedOrGivenABadCell()
         {
             using (var s = new AddinSession())
             {
@@ -277,15 +227,25 @@ namespace FlowBreeze.Tests
 
             using (var s = new AddinSession())
             {
-                // An "End" typed by the user already ends the chart: no dialog is offered.
-                bool asked = false;
-                s.Dialogs.Answer<frmTerminator>(f => { asked = true; DialogDriver.Press(f, "btnYes"); });
+                // An "End" typed by the user already ends the chart: no dialog is offered (an
+                // unanswered dialog fails the test).
                 s.Click("adxFlowBreezeStartFlowcharting");
                 s.Type("C3", "Do the work");
                 TypeNext(s, "End");
                 s.Click("adxFlowBreezeStopFlowcharting");
-                Assert.False(asked);
                 Assert.Equal(2, s.Sheet.Shapes.Cast<Excel.Shape>().Count(x => x.Connector == MsoTriState.msoFalse));
+            }
+
+            using (var s = new AddinSession())
+            {
+                // A cell that isn't one: the user is told, and the session no longer listens.
+                s.Click("adxFlowBreezeStartFlowcharting");
+                s.Type("C3", "Do the work");
+                s.Dialogs.Answer<frmTerminator>(f => { DialogDriver.Type(f, "txtStartLocation", "ZZ0"); DialogDriver.Press(f, "btnYes"); });
+                s.Click("adxFlowBreezeStopFlowcharting");
+                Assert.Contains("An invalid cell was entered for the Terminator location", Assert.Single(s.Dialogs.Messages));
+                s.Type("C7", "More work");
+                Assert.Single(s.Sheet.Shapes.Cast<Excel.Shape>());
             }
         }
 
@@ -462,6 +422,18 @@ namespace FlowBreeze.Tests
                     new[] { "A1", "B1", "A2", "B2", "A3" }.Select(a => Cell(input, a)));
                 Assert.Null(input.Range["C1"].Value2);
                 Assert.Equal("One", Cell(source, "A1"));
+
+                // 1 entry per row on the current sheet: each entry on its own row, read column by column.
+                s.Dialogs.Answer<frmTranspose>(f =>
+                {
+                    DialogDriver.Find<NumericUpDown>(f, "nudEntriesPerRow").Value = 1;
+                    DialogDriver.Find<RadioButton>(f, "radCurrentSheet").Checked = true;
+                    DialogDriver.Press(f, "btnOK");
+                });
+                s.Click("adxFlowBreezeTranspose");
+                Assert.Equal(new[] { "One", "Three", "Five", "Two", "Four" },
+                    new[] { "A1", "A2", "A3", "A4", "A5" }.Select(a => Cell(input, a)));
+                Assert.Null(input.Range["B1"].Value2);
                 Assert.Empty(s.Dialogs.Messages);
             }
         }
@@ -477,7 +449,7 @@ namespace FlowBreeze.Tests
             {
                 s.Sheet.Range["A1"].Value2 = "Start";
                 s.Sheet.Range["A2"].Value2 = "Stock, enough?";
-                s.Sheet.Range["A3"].Value2 = "Stop";
+                s.Sheet.Range["A3"].Value2 = "Paid?";
 
                 s.Dialogs.Answer<frmNumberEntries>(f =>
                 {
@@ -489,7 +461,10 @@ namespace FlowBreeze.Tests
 
                 Assert.Equal("10, Start, 20", Cell(s.Sheet, "A1"));
                 Assert.Equal("20, \"Stock, enough?\", 30:right:No, 30:bottom:Yes", Cell(s.Sheet, "A2"));
-                Assert.Equal("30, Stop", Cell(s.Sheet, "A3"));
+                // The last entry links nowhere, even as a decision; each decision keeps its note.
+                Assert.Equal("30, Paid?", Cell(s.Sheet, "A3"));
+                Assert.Equal(2, s.Sheet.Comments.Count);
+                Assert.StartsWith("Note: You will need to edit the connectors", s.Sheet.Comments.Item(1).Shape.TextFrame.Characters().Text);
                 Assert.Equal(1, s.App.Workbooks[1].Sheets.Count);
                 Assert.Empty(s.Dialogs.Messages);
             }

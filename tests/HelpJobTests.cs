@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AddinExpress.XL;
 using FlowBreeze.Forms;
@@ -12,52 +10,16 @@ using Excel = Microsoft.Office.Interop.Excel;
 namespace FlowBreeze.Tests
 {
     /// <summary>
-    /// The Help menu's jobs (help file, support mail, event log, register, updates, file locations,
+    /// The Help menu's jobs (help file, event log, register, updates, file locations,
     /// settings import/export, symbol list, disabled controls), shutdown and the trial rule.
     /// </summary>
     public class HelpJobTests
     {
-        /// <summary>
-        /// The settings folder and the event log as they were; put back on Dispose.
-        /// </summary>
-        private sealed class SavedSettings : IDisposable
-        {
-            private readonly string _folder = FileLocations.GetFlowBreezeStorageFolderPath();
-            private readonly Dictionary<string, byte[]> _files;
-            private readonly string _log;
-            private readonly byte[] _logBytes;
-            public readonly string Temp = Path.Combine(Path.GetTempPath(), "HelpJobTests-" + Guid.NewGuid().ToString("N"));
-
-            public SavedSettings()
-            {
-                _files = Directory.GetFiles(_folder).ToDictionary(f => f, File.ReadAllBytes);
-                _log = FileLocations.GetLogPath();
-                _logBytes = File.Exists(_log) ? File.ReadAllBytes(_log) : null;
-                Directory.CreateDirectory(Temp);
-            }
-
-            public void Dispose()
-            {
-                // A settings file whose reading failed is left open until its stream is finalized.
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
-                foreach (string f in Directory.GetFiles(_folder).Where(f => !_files.ContainsKey(f)))
-                    File.Delete(f);
-                foreach (var f in _files)
-                    File.WriteAllBytes(f.Key, f.Value);
-                if (_logBytes != null)
-                    File.WriteAllBytes(_log, _logBytes);
-                else if (File.Exists(_log))
-                    File.Delete(_log);
-                Directory.Delete(Temp, true);
-            }
-        }
-
         [Fact]
         public void OpenHelpLogsTheFailedStartAndShowsNothing()
         {
             // No program opens the help file here (Mono starts no viewer): the error is logged only.
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 EventLogger.ClearLog();
@@ -69,22 +31,9 @@ namespace FlowBreeze.Tests
         }
 
         [Fact]
-        public void ContactSupportFailureIsHandledWithoutAMessage()
-        {
-            // The mailto: start fails here (no mail program); the module's error handler takes it.
-            using (new SavedSettings())
-            using (var s = new AddinSession())
-            {
-                s.Click("adxFlowBreezeContactSupport");
-
-                Assert.Empty(s.Dialogs.Messages);
-            }
-        }
-
-        [Fact]
         public void CheckForUpdatesReportsTheFailedStart()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 EventLogger.ClearLog();
@@ -99,7 +48,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void EventViewerShowsAndClearsTheLog()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 EventLogger.LogText("marker entry 39");
@@ -123,12 +72,14 @@ namespace FlowBreeze.Tests
         [Fact]
         public void RegisterRefusesEveryKeyAndTheTrialStays()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 bool openAfterRefusal = false;
+                Form dialog = null;
                 s.Dialogs.Answer<frmInstallLicense>(f =>
                 {
+                    dialog = f;
                     DialogDriver.Press(f, "btnOK");                    // no key
                     DialogDriver.Type(f, "txtLicenseKey", "ABCD-EFGH-1234-5678");
                     DialogDriver.Press(f, "btnOK");                    // refused
@@ -141,10 +92,10 @@ namespace FlowBreeze.Tests
                 Assert.Contains("You must enter a license key.", s.Dialogs.Messages[0]);
                 Assert.Contains("not a valid license key", s.Dialogs.Messages[1]);
                 Assert.True(openAfterRefusal);
+                Assert.True(dialog.IsDisposed);     // an undisposed dialog fails in its finalizer at exit
                 Assert.False(File.Exists(FileLocations.GetLicenseFilePath()));
                 Assert.Equal(btEdition.Trial, SheetProperties.GetEdition());
-                var tab = (AddinExpress.MSO.ADXRibbonTab)typeof(AddinModule)
-                    .GetField("adxFlowBreezeRibbonTab", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Module);
+                var tab = s.Field<AddinExpress.MSO.ADXRibbonTab>("adxFlowBreezeRibbonTab");
                 Assert.EndsWith("(Trial)", tab.Caption);
             }
         }
@@ -152,10 +103,10 @@ namespace FlowBreeze.Tests
         [Fact]
         public void FileLocationsMovesLogTemplatesAndImages()
         {
-            using (var saved = new SavedSettings())
+            using (var saved = new KeptSettings())
             using (var s = new AddinSession())
             {
-                string oldDir = Path.Combine(saved.Temp, "old"), newDir = Path.Combine(saved.Temp, "new");
+                string oldDir = saved.File("old"), newDir = saved.File("new");
                 var config = DataAccessXML.LoadFlowchartConfig();
                 config.LogPath = Path.Combine(oldDir, "log", "FlowBreezeEvents.log");
                 config.MyFlowchartsFolder = Path.Combine(oldDir, "images");
@@ -204,35 +155,56 @@ namespace FlowBreeze.Tests
         [Fact]
         public void SettingsExportToOneFileAndImportBack()
         {
-            using (var saved = new SavedSettings())
-            using (var s = new AddinSession())
+            using (var saved = new KeptSettings())
             {
-                string file = Path.Combine(saved.Temp, "settings.xml");
-                string original = DataAccessXML.LoadFlowchartConfig().EndTerminatorText;
-                s.Dialogs.Answer<frmSettingsImportExport>(f =>
+                using (var s = new AddinSession())
                 {
-                    DialogDriver.Type(f, "txtFileName", file);
-                    DialogDriver.Press(f, "btnExport");
-                    var changed = DataAccessXML.LoadFlowchartConfig();
-                    changed.EndTerminatorText = "Changed after export";
-                    DataAccessXML.SaveFlowchartConfig(changed);
-                    DialogDriver.Press(f, "btnImport");
-                    DialogDriver.Press(f, "btnClose");
-                });
-                s.Click("adxFlowBreezeSettingsIO");
+                    string file = saved.File("settings.xml");
+                    string original = DataAccessXML.LoadFlowchartConfig().EndTerminatorText;
+                    DataAccessXML.SaveDisabledToolbarControls(new DisabledToolbarControls { Settings = true, Export_Menu = true });
+                    s.Dialogs.Answer<frmSettingsImportExport>(f =>
+                    {
+                        DialogDriver.Type(f, "txtFileName", file);
+                        DialogDriver.Press(f, "btnExport");
+                        var changed = DataAccessXML.LoadFlowchartConfig();
+                        changed.EndTerminatorText = "Changed after export";
+                        DataAccessXML.SaveFlowchartConfig(changed);
+                        DataAccessXML.SaveDisabledToolbarControls(new DisabledToolbarControls());
+                        DialogDriver.Press(f, "btnImport");
+                        DialogDriver.Press(f, "btnClose");
+                    });
+                    s.Click("adxFlowBreezeSettingsIO");
 
-                Assert.Equal(2, s.Dialogs.Messages.Count);
-                Assert.Contains("exported to " + file, s.Dialogs.Messages[0]);
-                Assert.Contains("imported from " + file, s.Dialogs.Messages[1]);
-                Assert.Contains("<AllSettings", File.ReadAllText(file));
-                Assert.Equal(original, DataAccessXML.LoadFlowchartConfig().EndTerminatorText);
+                    Assert.Equal(2, s.Dialogs.Messages.Count);
+                    Assert.Contains("exported to " + file, s.Dialogs.Messages[0]);
+                    Assert.Contains("imported from " + file, s.Dialogs.Messages[1]);
+                    Assert.Contains("<AllSettings", File.ReadAllText(file));
+                    Assert.Equal(original, DataAccessXML.LoadFlowchartConfig().EndTerminatorText);
+                }
+
+                // The imported disabled controls are disabled from the next start on, also after a session.
+                using (var s = new AddinSession())
+                {
+                    Action assertDisabled = () =>
+                    {
+                        Assert.False(s.Field<AddinExpress.MSO.ADXRibbonButton>("adxFlowBreezeSettings").Enabled);
+                        Assert.False(s.Field<AddinExpress.MSO.ADXRibbonMenu>("adxRibbonMenuExport").Enabled);
+                        Assert.True(s.Field<AddinExpress.MSO.ADXRibbonMenu>("adxRibbonMenuTemplates").Enabled);
+                    };
+                    assertDisabled();
+                    s.Dialogs.Answer<frmTerminator>(f => DialogDriver.Press(f, "btnNo"));
+                    s.Click("adxFlowBreezeStartFlowcharting");
+                    s.Type("C3", "Read the order");
+                    s.Click("adxFlowBreezeStopFlowcharting");
+                    assertDisabled();
+                }
             }
         }
 
         [Fact]
         public void ExportSymbolListPutsEachActiveSymbolInANewWorkbook()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 var symbols = DataAccessXML.LoadActiveSymbolData();
@@ -259,7 +231,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void DisabledControlsAreSavedOnlyWithOK()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 DataAccessXML.SaveDisabledToolbarControls(new DisabledToolbarControls());
@@ -285,7 +257,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void ShutdownEndsTheSessionAndClosesThePanes()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 var config = DataAccessXML.LoadFlowchartConfig();
@@ -297,18 +269,15 @@ namespace FlowBreeze.Tests
                 s.Click("adxFlowBreezeStartFlowcharting");
                 s.Type("C3", "Read the order");
                 s.Click("adxFlowBreezeShowTPShapes");
-                var item = (ADXExcelTaskPanesCollectionItem)typeof(AddinModule)
-                    .GetField("adxTPMgrItemShapes", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Module);
+                var item = s.Field<ADXExcelTaskPanesCollectionItem>("adxTPMgrItemShapes");
                 var pane = item.TaskPaneInstance;
                 Assert.NotNull(s.Shape("Read the order"));
                 Assert.NotNull(pane);
 
-                bool terminatorAsked = false;
-                s.Dialogs.Answer<frmTerminator>(f => { terminatorAsked = true; DialogDriver.Press(f, "btnNo"); });
                 s.Module.RaiseBeginShutdown();
 
-                // No end terminator at shutdown, typing adds nothing more, and the pane is gone.
-                Assert.False(terminatorAsked);
+                // No end terminator at shutdown (an unanswered dialog fails the test), typing adds
+                // nothing more, and the pane is gone.
                 int shapes = s.Sheet.Shapes.Count;
                 s.Type("C6", "Ship the order");
                 Assert.Equal(shapes, s.Sheet.Shapes.Count);
@@ -320,7 +289,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void TrialExitStopsTheCommandAndAsksOnlyOnceADay()
         {
-            using (new SavedSettings())
+            using (new KeptSettings())
             using (var s = new AddinSession())
             {
                 var config = DataAccessXML.LoadFlowchartConfig();

@@ -1,6 +1,4 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -9,6 +7,7 @@ using FlowBreeze.Forms;
 using Microsoft.Office.Core;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
+using static FlowBreeze.Tests.AddinSession;
 
 namespace FlowBreeze.Tests
 {
@@ -20,26 +19,14 @@ namespace FlowBreeze.Tests
         /// <summary>The docked pane the module's task-pane item created.</summary>
         private static T Pane<T>(AddinSession s, string itemField) where T : ADXExcelTaskPane
         {
-            var field = typeof(AddinModule).GetField(itemField, BindingFlags.NonPublic | BindingFlags.Instance);
-            return (T)((ADXExcelTaskPanesCollectionItem)field.GetValue(s.Module)).TaskPaneInstance;
+            return (T)s.Field<ADXExcelTaskPanesCollectionItem>(itemField).TaskPaneInstance;
         }
 
-        /// <summary>Runs the body with the config's UseFloatingWindows set, then puts the config file back.</summary>
-        private static void WithFloatingWindows(bool floating, Action body)
+        /// <summary>Runs the body with the config's UseFloatingWindows (and font, when given) set, then puts the settings back.</summary>
+        private static void WithFloatingWindows(bool floating, Action body, string fontName = null)
         {
-            string path = FileLocations.ConfigFilePath();
-            byte[] saved = File.Exists(path) ? File.ReadAllBytes(path) : null;
-            try
-            {
-                FlowchartConfig config = DataAccessXML.LoadFlowchartConfig();
-                config.UseFloatingWindows = floating;
-                DataAccessXML.SaveFlowchartConfig(config);
+            using (KeptSettings.WithConfig(c => { c.UseFloatingWindows = floating; c.FontName = fontName ?? c.FontName; }))
                 body();
-            }
-            finally
-            {
-                if (saved != null) File.WriteAllBytes(path, saved); else File.Delete(path);
-            }
         }
 
         private static Excel.Shape AddShape(AddinSession s, MsoAutoShapeType type, string text, string cell)
@@ -50,15 +37,10 @@ namespace FlowBreeze.Tests
             return shape;
         }
 
-        private static List<Excel.Shape> Connectors(AddinSession s)
-        {
-            return s.Sheet.Shapes.Cast<Excel.Shape>().Where(x => x.Connector == MsoTriState.msoTrue).ToList();
-        }
-
         /// <summary>The connector joining the two shapes (from → to), or null.</summary>
         private static Excel.Shape Join(AddinSession s, Excel.Shape from, Excel.Shape to)
         {
-            return Connectors(s).FirstOrDefault(c =>
+            return Connectors(s.Sheet).FirstOrDefault(c =>
                 c.ConnectorFormat.BeginConnected == MsoTriState.msoTrue && c.ConnectorFormat.BeginConnectedShape.Name == from.Name &&
                 c.ConnectorFormat.EndConnected == MsoTriState.msoTrue && c.ConnectorFormat.EndConnectedShape.Name == to.Name);
         }
@@ -79,12 +61,6 @@ namespace FlowBreeze.Tests
         private static string Cell(Excel.Range r)
         {
             return RangeUtilities.GetLocalAddress(r);
-        }
-
-        private static AddinExpress.MSO.ADXRibbonButton UndoButton(AddinSession s)
-        {
-            return (AddinExpress.MSO.ADXRibbonButton)typeof(AddinModule)
-                .GetField("adxFlowBreezeReplaceUndo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(s.Module);
         }
 
         private static float Bottom(Excel.Shape x) { return x.Top + x.Height; }
@@ -113,6 +89,8 @@ namespace FlowBreeze.Tests
                     try
                     {
                         Assert.True(pane.Visible);
+                        // The configured font isn't installed: overriding the style still adds the shapes.
+                        DialogDriver.Find<CheckBox>(pane, "chkOverrideStyle").Checked = true;
                         DialogDriver.Type(pane, "txtShapeText", "io:read the order");
                         DialogDriver.Press(pane, "btnAddShape");
                         DialogDriver.Type(pane, "txtShapeText", "Pack the goods");
@@ -122,7 +100,7 @@ namespace FlowBreeze.Tests
                     {
                         if (floating) pane.Close();
                     }
-                });
+                }, "No Such Font");
 
                 // The prefix picks the data symbol and is cut from the text; the next symbol goes
                 // below it in the same column, joined by a flowline.
@@ -133,7 +111,7 @@ namespace FlowBreeze.Tests
                 Assert.Equal(read.TopLeftCell.Column, pack.TopLeftCell.Column);
                 Assert.True(pack.Top > Bottom(read));
                 Assert.Equal("Bottom-Top", Sides(Join(s, read, pack)));
-                Assert.Single(Connectors(s));
+                Assert.Single(Connectors(s.Sheet));
             }
         }
 
@@ -166,7 +144,7 @@ namespace FlowBreeze.Tests
                     }
                 });
 
-                Excel.Shape connector = Assert.Single(Connectors(s));
+                Excel.Shape connector = Assert.Single(Connectors(s.Sheet));
                 Assert.Equal(receive.Name, connector.ConnectorFormat.BeginConnectedShape.Name);
                 Assert.Equal(approve.Name, connector.ConnectorFormat.EndConnectedShape.Name);
                 Assert.Equal("Bottom-Top", Sides(connector));
@@ -216,6 +194,11 @@ namespace FlowBreeze.Tests
                 DialogDriver.Press(pane, "btnAdd");
                 list.SelectedItem = list.Items.Cast<object>().Single(i => i.ToString() == "Inventory");
                 DialogDriver.Press(pane, "btnAdd");
+                list.SelectedItem = list.Items.Cast<object>().Single(i => i.ToString() == "Kaizen Burst");
+                DialogDriver.Type(pane, "txtText", "Cut the changeover time to ten minutes");
+                DialogDriver.Press(pane, "btnAdd");
+                list.SelectedItem = list.Items.Cast<object>().Single(i => i.ToString() == "Pull Arrow 1");
+                DialogDriver.Press(pane, "btnAdd");
 
                 // The process box is a titled group at the active cell; the next symbol goes below it.
                 Excel.Shape process = s.Sheet.Shapes.Cast<Excel.Shape>().Single(x => x.Name.StartsWith("vsm_process"));
@@ -226,6 +209,12 @@ namespace FlowBreeze.Tests
                 Excel.Shape inventory = s.Sheet.Shapes.Cast<Excel.Shape>().Single(x => x.Name.StartsWith("vsm_inventory"));
                 Assert.Equal(process.TopLeftCell.Column, inventory.TopLeftCell.Column);
                 Assert.True(inventory.Top >= Bottom(process));
+                // Text a little over three rows high gets a fourth row, then the padding row.
+                Assert.Equal(5 * SheetLayout.GridSize, s.Sheet.Shapes.Cast<Excel.Shape>().Single(x => x.Name.StartsWith("vsm_kaizen")).Height);
+                // Unflipped, pull arrow 1 runs left to right: its arrowhead points right.
+                Excel.Shape pull = s.Sheet.Shapes.Cast<Excel.Shape>().Single(x => x.Name.StartsWith("vsm_pull_arrow1"));
+                Func<string, float> at = f => (float)typeof(Excel.Shape).GetField(f, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(pull);
+                Assert.True(at("BX") < at("EX"));
             }
         }
 
@@ -339,10 +328,13 @@ namespace FlowBreeze.Tests
                 s.Sheet.Range["B1"].Value2 = "Send reminder";
                 s.Sheet.Range["A2"].Value2 = "In stock?";
                 s.Sheet.Range["B2"].Value2 = "Order stock";
+                // Inserted during a flowcharting session, the first decision joins its last shape.
+                s.Click("adxFlowBreezeStartFlowcharting");
+                s.Type("C3", "Start");
                 s.Dialogs.Answer<frmDecisionBlocks>(f =>
                 {
                     DialogDriver.Type(f, "txtInputRange", "A1:B2");
-                    DialogDriver.Type(f, "txtOutputCell", "D4");
+                    DialogDriver.Type(f, "txtOutputCell", "C9");
                     DialogDriver.Type(f, "txtRightLabel", "No");
                     DialogDriver.Type(f, "txtBottomLabel", "Yes");
                     DialogDriver.Press(f, "btnOK");
@@ -354,7 +346,8 @@ namespace FlowBreeze.Tests
                 Excel.Shape paid = s.Shape("Paid?");
                 Excel.Shape stock = s.Shape("In stock?");
                 Assert.Equal(MsoAutoShapeType.msoShapeFlowchartDecision, paid.AutoShapeType);
-                Assert.Equal("D4", Cell(paid.TopLeftCell));
+                Assert.Equal("C9", Cell(paid.TopLeftCell));
+                Assert.Equal("Bottom-Top", Sides(Join(s, s.Shape("Start"), paid)));
                 Assert.Equal(paid.Left, stock.Left);
                 Assert.True(stock.Top > Bottom(paid));
                 Assert.Equal("Bottom-Top", Sides(Join(s, paid, stock)));
@@ -370,7 +363,7 @@ namespace FlowBreeze.Tests
                     Assert.True(no.Left >= Right(decision) && no.Top < Bottom(decision));
                     Assert.True(yes.Top >= Bottom(decision) && yes.Left < Right(decision));
                 }
-                Assert.Equal(3, Connectors(s).Count);
+                Assert.Equal(4, Connectors(s.Sheet).Count);
             }
         }
 
@@ -407,21 +400,27 @@ namespace FlowBreeze.Tests
                 Excel.Shape line = s.Sheet.Shapes.AddConnector(MsoConnectorType.msoConnectorElbow, 0, 0, 10, 10);
                 line.ConnectorFormat.BeginConnect(check, 3);
                 line.ConnectorFormat.EndConnect(ship, 1);
-                string terminator = DataAccessXML.LoadSymbolData().First(x => x.SymbolId == (int)MsoAutoShapeType.msoShapeFlowchartTerminator).DisplayName;
+                Excel.Shape note = s.Sheet.Shapes.AddTextbox(MsoTextOrientation.msoTextOrientationHorizontal, 300, 20, 80, 20);
+                note.TextFrame.Characters().Text = "Note";
+                string data = DataAccessXML.LoadSymbolData().First(x => x.SymbolId == (int)MsoAutoShapeType.msoShapeFlowchartData).DisplayName;
 
                 s.Dialogs.Answer<frmFlowchartEditor>(f =>
                 {
                     var grid = DialogDriver.Find<DataGridView>(f, "dgvShapes");
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colText"].Value == "Ship");
                     row.Cells["colText"].Value = "Ship the goods";
-                    row.Cells["colSymbol"].Value = terminator;
+                    row.Cells["colSymbol"].Value = data;
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colText"].Value == "Check stock").Cells["colSymbol"].Value = data;
+                    grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colText"].Value == "Note").Cells["colText"].Value = "Note this";
                     DialogDriver.Press(f, "btnOK");
                 });
                 s.Click("adxFlowBreezeFlowchartEditor");
                 Excel.Shape shipped = s.Shape("Ship the goods");
-                Assert.Equal(MsoAutoShapeType.msoShapeFlowchartTerminator, shipped.AutoShapeType);
+                Assert.Equal(MsoAutoShapeType.msoShapeFlowchartData, shipped.AutoShapeType);
                 Assert.Equal("Check stock", s.Shape("Check stock").TextFrame.Characters().Text);
+                // The flowline keeps its sides though the data symbol numbers its sites otherwise.
                 Assert.Equal("Bottom-Top", Sides(Join(s, s.Shape("Check stock"), shipped)));
+                Assert.Equal("Note this", note.TextFrame.Characters().Text);
             }
         }
 
@@ -445,7 +444,7 @@ namespace FlowBreeze.Tests
                 Assert.NotNull(s.Shape("Check parcel"));
                 Assert.NotNull(s.Shape("Ship parcel"));
                 Assert.NotNull(s.Shape("Bill"));
-                Assert.True(UndoButton(s).Enabled);
+                Assert.True(s.Field<AddinExpress.MSO.ADXRibbonButton>("adxFlowBreezeReplaceUndo").Enabled);
             }
         }
 
@@ -476,7 +475,7 @@ namespace FlowBreeze.Tests
 
                 Assert.NotNull(s.Shape("Check order"));
                 Assert.NotNull(s.Shape("Bill"));
-                Assert.False(UndoButton(s).Enabled);
+                Assert.False(s.Field<AddinExpress.MSO.ADXRibbonButton>("adxFlowBreezeReplaceUndo").Enabled);
             }
         }
 

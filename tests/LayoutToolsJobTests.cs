@@ -5,12 +5,13 @@ using FlowBreeze.Forms;
 using Microsoft.Office.Core;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
+using static FlowBreeze.Tests.AddinSession;
 
 namespace FlowBreeze.Tests
 {
     /// <summary>
     /// Jobs 24-36: quick styles, layout, grouping, selection, connectors and tools, each run from its
-    /// ribbon button on a small flowchart; then the rules they rest on.
+    /// ribbon button on a small flowchart, with the rules they rest on.
     /// </summary>
     public class LayoutToolsJobTests
     {
@@ -26,17 +27,12 @@ namespace FlowBreeze.Tests
         private static Excel.Shape Join(AddinSession s, Excel.Shape from, Excel.Shape to)
         {
             new FlowlineAdder().AddDefaultFlowLine(s.Sheet, from, to, DataAccessXML.LoadFlowchartConfig(), DataAccessXML.LoadConnectionSites());
-            return Connectors(s).Single(c => c.ConnectorFormat.BeginConnectedShape == from && c.ConnectorFormat.EndConnectedShape == to);
+            return Connectors(s.Sheet).Single(c => c.ConnectorFormat.BeginConnectedShape == from && c.ConnectorFormat.EndConnectedShape == to);
         }
 
         private static List<Excel.Shape> Shapes(AddinSession s)
         {
             return s.Sheet.Shapes.Cast<Excel.Shape>().ToList();
-        }
-
-        private static List<Excel.Shape> Connectors(AddinSession s)
-        {
-            return Shapes(s).Where(c => c.Connector == MsoTriState.msoTrue).ToList();
         }
 
         private static List<string> SelectedNames(AddinSession s)
@@ -72,6 +68,8 @@ namespace FlowBreeze.Tests
             {
                 var symbols = DataAccessXML.LoadSymbolData();
                 var process = AddSymbol(s, "Check stock", "C2", MsoAutoShapeType.msoShapeFlowchartProcess);
+                // Formatting brings a label to the front; the shape after it is still styled.
+                s.Sheet.Shapes.AddTextbox(MsoTextOrientation.msoTextOrientationHorizontal, 150, 40, 30, 15);
                 var decision = AddSymbol(s, "In stock?", "C6", MsoAutoShapeType.msoShapeFlowchartDecision);
                 var flowline = Join(s, process, decision);
                 var flowlineStyle = flowline.ShapeStyle;   // the configured line style
@@ -138,27 +136,6 @@ namespace FlowBreeze.Tests
         }
 
         [Fact]
-        public void ReAlignPutsAMovedSymbolBackOnItsCellAndItsFlowlineFollows()
-        {
-            using (var s = new AddinSession())
-            {
-                var start = AddSymbol(s, "Start", "C2", MsoAutoShapeType.msoShapeFlowchartTerminator);
-                var process = AddSymbol(s, "Check stock", "C6", MsoAutoShapeType.msoShapeFlowchartProcess);
-                var flowline = Join(s, start, process);
-                process.Left += 5;
-                process.Top += 5;
-
-                s.Click("adxFlowBreezeReAlignShapes");
-
-                Assert.Equal(96f, process.Left);   // column C
-                Assert.Equal(75f, process.Top);    // row 6
-                Assert.Equal(process.Left + process.Width / 2, flowline.Left + flowline.Width);
-                Assert.Equal(process.Top, flowline.Top + flowline.Height);
-                Assert.Empty(s.Dialogs.Messages);
-            }
-        }
-
-        [Fact]
         public void CreateGridMakesSquareCells()
         {
             using (var s = new AddinSession())
@@ -204,7 +181,7 @@ namespace FlowBreeze.Tests
 
                 s.Click("adxFlowBreezeUngroupAllShapes");
                 Assert.Equal(3, Shapes(s).Count);
-                var flowline = Assert.Single(Connectors(s));
+                var flowline = Assert.Single(Connectors(s.Sheet));
                 Assert.Same(start, flowline.ConnectorFormat.BeginConnectedShape);
                 Assert.Same(process, flowline.ConnectorFormat.EndConnectedShape);
             }
@@ -261,26 +238,6 @@ namespace FlowBreeze.Tests
             }
         }
 
-        [Fact]
-        public void StraightenTurnsAnElbowBetweenShapesInLineStraight()
-        {
-            using (var s = new AddinSession())
-            {
-                var start = AddSymbol(s, "Start", "C2", MsoAutoShapeType.msoShapeFlowchartTerminator);
-                var process = AddSymbol(s, "Check stock", "C6", MsoAutoShapeType.msoShapeFlowchartProcess);
-                var flowline = Join(s, start, process);
-                flowline.ConnectorFormat.Type = MsoConnectorType.msoConnectorElbow;
-
-                s.Click("adxFlowBreezeStraightenConnectors");
-
-                Assert.Equal(MsoConnectorType.msoConnectorStraight, flowline.ConnectorFormat.Type);
-                // Begin and end stay on the shapes, in line.
-                Assert.Same(start, flowline.ConnectorFormat.BeginConnectedShape);
-                Assert.Same(process, flowline.ConnectorFormat.EndConnectedShape);
-                Assert.Equal(0f, flowline.Width);
-            }
-        }
-
         /// <summary>
         /// The split needs the COM type of Excel's selection (ComHelper.GetTypeName), which the
         /// stand-in can't give: a selected connector is not recognised, so the user gets the
@@ -305,83 +262,36 @@ namespace FlowBreeze.Tests
         }
 
         [Fact]
-        public void SymbolKeyIsDrawnAtTheChosenCell()
+        public void ReAlignSnapsSymbolsToTheNearerCellEdgesAndFlowlinesFollowButLeavesLabels()
         {
             using (var s = new AddinSession())
             {
                 var start = AddSymbol(s, "Start", "C2", MsoAutoShapeType.msoShapeFlowchartTerminator);
                 var process = AddSymbol(s, "Check stock", "C6", MsoAutoShapeType.msoShapeFlowchartProcess);
-                Join(s, start, process);
-                s.Dialogs.Answer<Excel.InputBoxForm>(f =>
-                {
-                    DialogDriver.Type(f, "txtAnswer", "H2");
-                    DialogDriver.Press(f, "btnOK");
-                });
+                var flowline = Join(s, start, process);
+                var label = s.Sheet.Shapes.AddTextbox(MsoTextOrientation.msoTextOrientationHorizontal, 231, 101, 40, 15);
+                process.Left += 5;          // column C starts at 96, D at 144
+                process.Top += 5;           // row 6 starts at 75, row 7 at 90
+                start.Left += 30;
+                start.Top += 12;            // row 2 starts at 15, row 3 at 30
 
-                s.Click("adxFlowBreezeSymbolKey");
+                s.Click("adxFlowBreezeReAlignShapes");
 
-                var key = Assert.Single(Shapes(s), x => x.Name == "Flowchart Key");
-                Assert.Equal(MsoShapeType.msoGroup, key.Type);
-                Assert.Equal((double)s.Sheet.Range["H2"].Left, key.Left, 1);
-                Assert.Equal((double)s.Sheet.Range["H2"].Top, key.Top, 1);
-                Assert.Contains(KeyTexts(key), t => t == "Flowchart Key");
+                Assert.Equal(96f, process.Left);
+                Assert.Equal(75f, process.Top);
+                Assert.Equal(144f, start.Left);
+                Assert.Equal(30f, start.Top);
+                Assert.Equal(process.Left + process.Width / 2, flowline.Left);
+                Assert.Equal(start.Left + start.Width / 2, flowline.Left + flowline.Width);
+                Assert.Equal(process.Top, flowline.Top + flowline.Height);
+                Assert.Equal(231f, label.Left);
+                Assert.Equal(101f, label.Top);
                 Assert.Empty(s.Dialogs.Messages);
             }
         }
 
         [Fact]
-        public void ExtractTextWritesTheTickedShapesTextDownAColumn()
-        {
-            using (var s = new AddinSession())
-            {
-                var start = AddSymbol(s, "Start", "C2", MsoAutoShapeType.msoShapeFlowchartTerminator);
-                var process = AddSymbol(s, "Check stock", "C6", MsoAutoShapeType.msoShapeFlowchartProcess);
-                var decision = AddSymbol(s, "In stock?", "C10", MsoAutoShapeType.msoShapeFlowchartDecision);
-                Join(s, start, process);
-                Join(s, process, decision);
-                s.Dialogs.Answer<frmExtractText>(f =>
-                {
-                    DialogDriver.Type(f, "txtAddress", "J1");
-                    DialogDriver.Press(f, "btnOK");
-                });
-
-                s.Click("adxFlowBreezeExtractText");
-
-                // "Start" is a terminator word and starts unticked.
-                Assert.Equal("Check stock", s.Sheet.Range["J1"].Value2);
-                Assert.Equal("In stock?", s.Sheet.Range["J2"].Value2);
-                Assert.Null(s.Sheet.Range["J3"].Value2);
-            }
-        }
-
-        #endregion
-
-        #region Rules
-
-        [Fact]
-        public void ReAlignSnapsToTheNearerColumnAndRowEdgeAndLeavesLabels()
-        {
-            using (var s = new AddinSession())
-            {
-                var nearLeft = AddSymbol(s, "A", "C2", MsoAutoShapeType.msoShapeFlowchartProcess);
-                var nearRight = AddSymbol(s, "B", "C6", MsoAutoShapeType.msoShapeFlowchartProcess);
-                var label = s.Sheet.Shapes.AddTextbox(MsoTextOrientation.msoTextOrientationHorizontal, 231, 101, 40, 15);
-                nearLeft.Left = 96 + 20;    // column C starts at 96, D at 144
-                nearLeft.Top = 15 + 12;     // row 2 starts at 15, row 3 at 30
-                nearRight.Left = 96 + 30;
-
-                s.Click("adxFlowBreezeReAlignShapes");
-
-                Assert.Equal(96f, nearLeft.Left);
-                Assert.Equal(30f, nearLeft.Top);
-                Assert.Equal(144f, nearRight.Left);
-                Assert.Equal(231f, label.Left);
-                Assert.Equal(101f, label.Top);
-            }
-        }
-
-        [Fact]
-        public void StraightenLeavesElbowsWhenShapesAreOffLineBlockedOrJoinedOnOneSide()
+        public void StraightenMakesElbowsBetweenShapesInLineStraightAndLeavesTheOthers()
         {
             using (var s = new AddinSession())
             {
@@ -394,7 +304,7 @@ namespace FlowBreeze.Tests
                 var offLine = Join(s, middle, aside);
                 var blocked = Join(s, start, end);     // "Middle" lies between them
                 new FlowlineAdder().AddFlowLineStrict(s.Sheet, start, middle, fbShapeSide.Right, fbShapeSide.Right, config, sites, false, false, false);
-                var oneSide = Connectors(s).Single(c => c.ConnectorFormat.BeginConnectedShape == start && c.ConnectorFormat.EndConnectedShape == middle);
+                var oneSide = Connectors(s.Sheet).Single(c => c.ConnectorFormat.BeginConnectedShape == start && c.ConnectorFormat.EndConnectedShape == middle);
                 var inLine = Join(s, middle, end);
                 middle.Left += 0.5f;                  // within a point still counts as in line
                 foreach (var c in new[] { offLine, blocked, oneSide, inLine })
@@ -406,11 +316,14 @@ namespace FlowBreeze.Tests
                 Assert.Equal(MsoConnectorType.msoConnectorElbow, blocked.ConnectorFormat.Type);
                 Assert.Equal(MsoConnectorType.msoConnectorElbow, oneSide.ConnectorFormat.Type);
                 Assert.Equal(MsoConnectorType.msoConnectorStraight, inLine.ConnectorFormat.Type);
+                // Begin and end stay on the shapes.
+                Assert.Same(middle, inLine.ConnectorFormat.BeginConnectedShape);
+                Assert.Same(end, inLine.ConnectorFormat.EndConnectedShape);
             }
         }
 
         [Fact]
-        public void SymbolKeyListsEachUsedSymbolOnceAndIsMadeOnce()
+        public void SymbolKeyIsDrawnAtTheChosenCellListingEachUsedSymbolOnceAndIsMadeOnce()
         {
             using (var s = new AddinSession())
             {
@@ -431,6 +344,10 @@ namespace FlowBreeze.Tests
                 s.Click("adxFlowBreezeSymbolKey");
 
                 var key = Assert.Single(Shapes(s), x => x.Name == "Flowchart Key");
+                Assert.Equal(MsoShapeType.msoGroup, key.Type);
+                Assert.Equal((double)s.Sheet.Range["H2"].Left, key.Left, 1);
+                Assert.Equal((double)s.Sheet.Range["H2"].Top, key.Top, 1);
+                Assert.Empty(s.Dialogs.Messages);
                 Assert.Equal(new[]
                 {
                     "Flowchart Key",
@@ -452,7 +369,7 @@ namespace FlowBreeze.Tests
         }
 
         [Fact]
-        public void ExtractTextFollowsTheListOrderAndTicksWithoutGaps()
+        public void ExtractTextWritesTheTickedShapesTextDownAColumnInTheListOrder()
         {
             using (var s = new AddinSession())
             {

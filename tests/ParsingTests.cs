@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Microsoft.Office.Core;
 using Xunit;
 

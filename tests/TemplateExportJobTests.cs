@@ -9,6 +9,7 @@ using FlowBreeze.Forms;
 using Microsoft.Office.Core;
 using Xunit;
 using Excel = Microsoft.Office.Interop.Excel;
+using static FlowBreeze.Tests.AddinSession;
 
 namespace FlowBreeze.Tests
 {
@@ -22,32 +23,16 @@ namespace FlowBreeze.Tests
         #region Helpers
 
         /// <summary>
-        /// A temporary folder, with the template settings file put back afterwards. The stored
-        /// template folder points at the temporary folder meanwhile, so no default folder is made.
+        /// The settings kept and put back afterwards; the stored template folder points at the
+        /// temporary folder meanwhile, so no default folder is made.
         /// </summary>
-        private sealed class Scratch : IDisposable
+        private static KeptSettings Scratch()
         {
-            public readonly string Dir = Path.Combine(Path.GetTempPath(), "fb-tests2-" + Guid.NewGuid().ToString("N"));
-            private readonly string _propsFile = FileLocations.TemplatePropertiesFilePath();
-            private readonly byte[] _props;
-
-            public Scratch()
-            {
-                Directory.CreateDirectory(Dir);
-                _props = System.IO.File.Exists(_propsFile) ? System.IO.File.ReadAllBytes(_propsFile) : null;
-                TemplateProperties tp = DataAccessXML.LoadTemplateProperties();
-                tp.TemplateFolder = Dir;
-                DataAccessXML.SaveTemplateProperties(tp);
-            }
-
-            public string File(string name) { return Path.Combine(Dir, name); }
-
-            public void Dispose()
-            {
-                if (_props != null) System.IO.File.WriteAllBytes(_propsFile, _props);
-                else if (System.IO.File.Exists(_propsFile)) System.IO.File.Delete(_propsFile);
-                Directory.Delete(Dir, true);
-            }
+            var kept = new KeptSettings();
+            TemplateProperties tp = DataAccessXML.LoadTemplateProperties();
+            tp.TemplateFolder = kept.Temp;
+            DataAccessXML.SaveTemplateProperties(tp);
+            return kept;
         }
 
         /// <summary>Runs the steps after the answer returns, still inside the dialog's modal loop,
@@ -114,11 +99,6 @@ namespace FlowBreeze.Tests
             return s.Sheet.Shapes.AddShape(MsoAutoShapeType.msoShapeFlowchartProcess, left, top, width, height);
         }
 
-        private static string Cell(Excel.Worksheet sheet, string address)
-        {
-            return Convert.ToString(sheet.Range[address].Value2);
-        }
-
         #endregion
 
         #region Jobs
@@ -126,7 +106,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void CreateTemplateSavesThePageWithLanesHeaderAndFooterAndLoadsIt()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 s.Dialogs
@@ -135,7 +115,7 @@ namespace FlowBreeze.Tests
                     .Answer<frmTemplateGenerator>(f => Later(f, () =>
                     {
                         DialogDriver.Type(f, "txtTemplateName", "Lanes");
-                        DialogDriver.Type(f, "txtTemplateFolder", dir.Dir);
+                        DialogDriver.Type(f, "txtTemplateFolder", dir.Temp);
                         Check(f, "radioVerticalLanes");
                         ShowTab(f, "tabSwimLanes");
                         DialogDriver.Type(f, "cboSwimLanes", "Plan | Do | Check | Act");
@@ -157,9 +137,10 @@ namespace FlowBreeze.Tests
                 Assert.Equal(2, s.App.Workbooks.Count);
                 Excel.Worksheet sheet = s.Sheet;
                 // Letter portrait: 31 columns x 47 rows; two header rows of three fields, one footer row.
+                // Fields 10/11/10 wide (A, K, V): the middle one takes the remainder.
                 Assert.Equal(new[] { "H1", "H2", "H3", "H4", "H5", "H6" },
-                    new[] { "A1", "L1", "V1", "A3", "L3", "V3" }.Select(a => Cell(sheet, a)));
-                Assert.Equal(new[] { "F1", "F2", "F3" }, new[] { "A46", "L46", "V46" }.Select(a => Cell(sheet, a)));
+                    new[] { "A1", "K1", "V1", "A3", "K3", "V3" }.Select(a => Cell(sheet, a)));
+                Assert.Equal(new[] { "F1", "F2", "F3" }, new[] { "A46", "K46", "V46" }.Select(a => Cell(sheet, a)));
                 // Four lanes over the 31 columns below the header, each titled in a shape.
                 var titles = sheet.Shapes.Cast<Excel.Shape>().Where(x => x.Name.StartsWith("TEMPLATE_LANE") && x.TextFrame.Characters().Text != "").ToList();
                 Assert.Equal(new[] { "Plan", "Do", "Check", "Act" }, titles.Select(x => x.TextFrame.Characters().Text));
@@ -174,14 +155,14 @@ namespace FlowBreeze.Tests
         [Fact]
         public void CreateVsmTemplateSavesTheTemplateFileWithTheChosenSymbols()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 s.Dialogs
                     .Answer<frmVSMTemplateGenerator>(f => Later(f, () =>
                     {
                         DialogDriver.Type(f, "txtTemplateName", "Stream.xltx");
-                        DialogDriver.Type(f, "txtTemplateFolder", dir.Dir);
+                        DialogDriver.Type(f, "txtTemplateFolder", dir.Temp);
                         Choose(f, "cboPaperSize", 3); // A4
                         DialogDriver.Find<CheckBox>(f, "chkAddProductionControl").Checked = false;
                         DialogDriver.Find<NumericUpDown>(f, "nudMaxProcesses").Value = 2;
@@ -213,7 +194,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void LoadTemplateAddsTheSavedTemplateAsASheetOfTheCurrentWorkbook()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 string path = SaveTemplate(s, dir.File("Saved.xltx"), "from the template");
@@ -233,7 +214,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void LoadTemplateInNewWorkbookOpensABookMadeFromTheTemplate()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 string path = SaveTemplate(s, dir.File("Saved.xltx"), "from the template");
@@ -252,14 +233,14 @@ namespace FlowBreeze.Tests
         [Fact]
         public void ExportAsPictureSavesThePictureOfTheShapes()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 Rect(s, 100, 50, 80, 40);
                 Rect(s, 100, 150, 80, 40);
                 s.Dialogs.Answer<frmExport>(f => Later(f, () =>
                 {
-                    DialogDriver.Type(f, "txtFolder", dir.Dir);
+                    DialogDriver.Type(f, "txtFolder", dir.Temp);
                     DialogDriver.Type(f, "txtFileName", "chart");
                     Ok(f);
                 }));
@@ -282,18 +263,20 @@ namespace FlowBreeze.Tests
         [Fact]
         public void ExportToWebPageWritesThePageWithTheImageAndTheLinkMap()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 Rect(s, 100, 50, 80, 40);
                 s.Sheet.Hyperlinks.Add(Rect(s, 100, 150, 80, 40), "http://example.com/step");
                 s.Dialogs.Answer<frmExportHTML>(f => Later(f, () =>
                 {
-                    DialogDriver.Type(f, "txtFolder", dir.Dir);
+                    DialogDriver.Type(f, "txtFolder", dir.Temp);
                     DialogDriver.Type(f, "txtHTMLFileName", "page");
                     DialogDriver.Type(f, "txtImageFileName", "chart");
                     DialogDriver.Type(f, "txtPageTitle", "My chart");
                     DialogDriver.Find<CheckBox>(f, "chkLaunch").Checked = false;
+                    DialogDriver.Find<CheckBox>(f, "chkThumbnail").Checked = true;
+                    DialogDriver.Find<NumericUpDown>(f, "nudThumbnailWidth").Value = 40; // height follows: 70
                     Ok(f);
                 }));
 
@@ -302,11 +285,13 @@ namespace FlowBreeze.Tests
                 string page = dir.File("page.htm");
                 Assert.Equal(new[] { "File Saved: The web page has been saved to " + page }, s.Dialogs.Messages);
                 Assert.True(File.Exists(dir.File("chart.png")));
+                Assert.True(File.Exists(dir.File("chart-tn.png")));
                 string html = File.ReadAllText(page);
                 Assert.Contains("<title>My chart</title>", html);
-                Assert.Contains("<img src='chart.png' usemap='#flowchart-link_map' width='80' height='140' alt='flowchart'>", html);
-                // The link's area, relative to the picture's top-left corner.
-                Assert.Contains("<area shape='rect' coords='0, 100, 80, 140' href='http://example.com/step' alt='http://example.com/step' />", html);
+                // The half-size thumbnail links to the 80 x 140 picture and carries the map.
+                Assert.Contains("<a href='chart.png'><img src='chart-tn.png' usemap='#flowchart-link_map' width='40' height='70' alt='flowchart'></a>", html);
+                // The link's area, relative to the thumbnail's top-left corner and scaled to it.
+                Assert.Contains("<area shape='rect' coords='0, 50, 40, 70' href='http://example.com/step' alt='http://example.com/step' />", html);
             }
         }
 
@@ -346,11 +331,11 @@ namespace FlowBreeze.Tests
         #region Rules
 
         /// <summary>Template settings as the template dialog hands them over.</summary>
-        private static TemplateProperties Props(Scratch dir, string name, int headerLayout, int footerLayout)
+        private static TemplateProperties Props(KeptSettings dir, string name, int headerLayout, int footerLayout)
         {
             TemplateProperties tp = DataAccessXML.LoadDefaultTemplateProperties();
             tp.TemplateName = name;
-            tp.TemplateFolder = dir.Dir;
+            tp.TemplateFolder = dir.Temp;
             tp.TemplateFontName = "DejaVu Sans";
             tp.HeaderLayout = headerLayout;
             tp.HeaderRowCount = headerLayout == 0 ? 0 : (headerLayout >= 3 ? 2 : 1);
@@ -376,7 +361,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void TemplatePageFollowsPaperOrientationAndMargins()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 // A4 landscape: the page is 45 columns (A:AS) by 33 rows; the footer takes the last two.
@@ -406,14 +391,14 @@ namespace FlowBreeze.Tests
                 Assert.False(Merged(sheet, "AF1"));
                 Assert.Equal("Field 1", Cell(sheet, "A45"));
                 Assert.False(Merged(sheet, "A47"));
-                Assert.Equal(2, Directory.GetFiles(dir.Dir, "*.xltx").Length);
+                Assert.Equal(2, Directory.GetFiles(dir.Temp, "*.xltx").Length);
             }
         }
 
         [Fact]
         public void HeaderAndFooterLayoutsSplitThePageWidth()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 string logo = dir.File("logo.bmp");
@@ -489,14 +474,14 @@ namespace FlowBreeze.Tests
         [Fact]
         public void ExportOfARangeChecksTheAddressAndPicturesTheCells()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 s.Sheet.Range["A1"].Value2 = "Step";
                 Rect(s, 10, 5, 30, 10);
                 s.Dialogs.Answer<frmExport>(f => Later(f, () =>
                 {
-                    DialogDriver.Type(f, "txtFolder", dir.Dir);
+                    DialogDriver.Type(f, "txtFolder", dir.Temp);
                     DialogDriver.Type(f, "txtFileName", "cells.bmp");
                     Check(f, "radRange");
                     Choose(f, "cboImageType", 0); // BMP
@@ -521,9 +506,10 @@ namespace FlowBreeze.Tests
         [Fact]
         public void CancelledTemplateDialogsChangeNothing()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
+                // Each dialog answered here must be shown: the session's end reports an unused answer.
                 byte[] settings = File.ReadAllBytes(FileLocations.TemplatePropertiesFilePath());
                 s.Dialogs.Answer<frmTemplateGenerator>(f => { DialogDriver.Type(f, "txtTemplateName", "x"); DialogDriver.Press(f, "btnCancel"); })
                     .Answer<frmVSMTemplateGenerator>(f => DialogDriver.Press(f, "btnCancel"));
@@ -534,7 +520,7 @@ namespace FlowBreeze.Tests
 
                 Assert.Equal(1, s.App.Workbooks.Count);
                 Assert.Equal(1, s.App.ActiveWorkbook.Sheets.Count);
-                Assert.Empty(Directory.GetFiles(dir.Dir));
+                Assert.Empty(Directory.GetFiles(dir.Temp));
                 Assert.Equal(settings, File.ReadAllBytes(FileLocations.TemplatePropertiesFilePath()));
                 Assert.Empty(s.Dialogs.Messages);
             }
@@ -543,7 +529,7 @@ namespace FlowBreeze.Tests
         [Fact]
         public void TemplateThatCannotBeSavedShowsTheSaveError()
         {
-            using (var dir = new Scratch())
+            using (var dir = Scratch())
             using (var s = new AddinSession())
             {
                 TemplateProperties tp = Props(dir, "lost", 1, 0);

@@ -107,11 +107,6 @@ namespace Microsoft.Office.Interop.Excel
 			get { return new Range(Sheet, Areas.Select(a => new Area(1, a.C1, Worksheet.MaxRows, a.C2)).ToList(), ModeColumns); }
 		}
 
-		public Range EntireRow
-		{
-			get { return new Range(Sheet, Areas.Select(a => new Area(a.R1, 1, a.R2, Worksheet.MaxColumns)).ToList(), ModeRows); }
-		}
-
 		public object Left { get { return Sheet.ColumnLeft(First.C1); } }
 		public object Top { get { return Sheet.RowTop(First.R1); } }
 		public object Width { get { return Sheet.ColumnLeft(First.C2 + 1) - Sheet.ColumnLeft(First.C1); } }
@@ -432,7 +427,12 @@ namespace Microsoft.Office.Interop.Excel
 						Sheet.SetInput(f.R1 + r, f.C1 + c, values.GetValue(lr + r, lc + c));
 				return;
 			}
-			foreach (var rc in EachCell()) Sheet.SetInput(rc.Key, rc.Value, value);
+			// A merged area keeps the value in its top-left cell only.
+			foreach (var rc in EachCell())
+			{
+				Area? m = Sheet.MergedAreaAt(rc.Key, rc.Value);
+				if (m == null || (m.Value.R1 == rc.Key && m.Value.C1 == rc.Value)) Sheet.SetInput(rc.Key, rc.Value, value);
+			}
 		}
 
 		/// <summary>What the cell shows: General number format, TRUE/FALSE, "" for empty.</summary>

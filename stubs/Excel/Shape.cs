@@ -414,11 +414,6 @@ namespace Microsoft.Office.Interop.Excel
 
         #region Connection sites
 
-        public int ConnectionSiteCount
-        {
-            get { return IsLineLike || Members != null ? 0 : SiteCount(); }
-        }
-
         /// <summary>Sites per the project's table (top, right, bottom, left site numbers per auto shape type):
         /// those four sit at the middles of the sides; the others are spread around in between.</summary>
         private int[] SiteTable()
@@ -474,24 +469,6 @@ namespace Microsoft.Office.Interop.Excel
             return true;
         }
 
-        internal int NearestSite(PointF to)
-        {
-            int best = 1;
-            double bestDistance = double.MaxValue;
-            for (int i = 1, n = SiteCount(); i <= n; i++)
-            {
-                PointF p;
-                if (!TrySite(i, out p)) continue;
-                double d = (p.X - to.X) * (p.X - to.X) + (p.Y - to.Y) * (p.Y - to.Y);
-                if (d < bestDistance)
-                {
-                    bestDistance = d;
-                    best = i;
-                }
-            }
-            return best;
-        }
-
         internal PointF Center
         {
             get
@@ -501,14 +478,6 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        /// <summary>Joins each end of a connector to the site of its shape nearest the other end's shape.</summary>
-        public void RerouteConnections()
-        {
-            if (_connectorFormat == null) return;
-            Shape b = _connectorFormat.BeginShape, e = _connectorFormat.EndShape;
-            if (b != null) _connectorFormat.BeginSite = b.NearestSite(e != null ? e.Center : new PointF(EX, EY));
-            if (e != null) _connectorFormat.EndSite = e.NearestSite(b != null ? b.Center : new PointF(BX, BY));
-        }
 
         #endregion
 
