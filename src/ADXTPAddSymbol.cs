@@ -188,12 +188,14 @@ namespace FlowBreeze
             }
 
             // The size is cut down to a whole number so it matches the whole-number strings in the
-            // size list, e.g. 10.5 selects "10". A size not in the list throws in the assignment
-            // and falls back to the first entry.
+            // size list, e.g. 10.5 selects "10". A size not in the list leaves no selection and
+            // falls back to the first entry.
             string strFontSize = ((int)_config.FontSize).ToString(System.Globalization.CultureInfo.InvariantCulture);
             try
             {
                 cboFontSizes.SelectedItem = strFontSize;
+                if (cboFontSizes.SelectedIndex < 0)
+                    cboFontSizes.SelectedIndex = 0;
             }
             catch
             {
@@ -474,9 +476,9 @@ namespace FlowBreeze
                         float fontSize = _config.FontSize;
 
                         // The custom font is written into the shared _config so that AddShape and
-                        // the formatters pick it up; it is restored after formatting, so any early
-                        // return or exception between here and the restore leaves the custom font
-                        // in _config until the next LoadSettings.
+                        // the formatters pick it up; it is restored after formatting and when the
+                        // picture choice is cancelled, so an exception between here and the
+                        // restore leaves the custom font in _config until the next LoadSettings.
                         if (chkOverrideStyle.Checked)
                         {
                             string cFontName = this.CustomFontName;
@@ -503,6 +505,8 @@ namespace FlowBreeze
                             // shape is added and the text box keeps its text.
                             if (string.IsNullOrEmpty(strPictureFill))
                             {
+                                _config.FontName = fontName;
+                                _config.FontSize = fontSize;
                                 Utilities.MRCO(sheet);
                                 return;
                             }
