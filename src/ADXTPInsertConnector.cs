@@ -425,10 +425,10 @@ namespace FlowBreeze
             string[] selectedShapes = ShapeUtilities.GetSelectedShapeRange();
             try
             {
-                // The list boxes are left as they are when either list is empty or null, and no
-                // selection is changed.
+                // The list boxes are cleared when either list is empty or null, and no selection
+                // is changed.
                 if (_entries == null || _entries.Count == 0 ||
-                    _entries2 == null || _entries2.Count == 0) return;
+                    _entries2 == null || _entries2.Count == 0) { ClearEntries(); return; }
 
                 SuspendLayout();
                 lbFromShape.DataSource = _entries;
@@ -1009,6 +1009,10 @@ namespace FlowBreeze
                 {
                     updateSettingFileWithNewValues = true;
                 }
+                if (FlowlineType == Office.MsoConnectorType.msoConnectorElbow && !AutodetectConnectorType)
+                {
+                    updateSettingFileWithNewValues = true;
+                }
 
                 // The combo index is cast straight to fbShapeSide, so the item order Top, Right,
                 // Bottom, Left must match the enum's numeric order. The cast is made even when
@@ -1028,8 +1032,9 @@ namespace FlowBreeze
                 {
                     var fla = new FlowlineAdder();
                     // The flag is true when any pane value differs from _config, or sides are
-                    // specified, or the line is dashed. Only then are the pane values passed
-                    // through. Otherwise the stored defaults in _config and _sites are used.
+                    // specified, or the line is dashed, or the type is Elbow. Only then are the
+                    // pane values passed through. Otherwise the stored defaults in _config and
+                    // _sites are used.
                     if (updateSettingFileWithNewValues)
                     {
                         fla.AddFlowLineStrict(sheet, from, to, fromSide, toSide, _config, _sites,
