@@ -203,6 +203,7 @@ namespace FlowBreeze
                         newShape.Name = ShapeUtilities.GetUniqueShapeName(newShape.Name);
                     }
                     shapeNames.Add(newShape.Name);
+                    bi.ShapeName = newShape.Name;
                     Utilities.MRCO(range);
 
                     Utilities.MRCO(newShape);
@@ -300,6 +301,7 @@ namespace FlowBreeze
                         newShape.Name = ShapeUtilities.GetUniqueShapeName(newShape.Name);
                     }
                     shapeNames.Add(newShape.Name);
+                    bi.ShapeName = newShape.Name;
 
                     Utilities.MRCO(range);
 
@@ -673,6 +675,7 @@ namespace FlowBreeze
                     // Hanging shapes are stacked downward in a single column at a fixed left
                     // column.
                     topRow = GetNextTTBBranchRow(newShape, props.BranchSpacing);
+                    bi.ShapeName = newShape.Name;
                     Utilities.MRCO(newShape);
                 }
 
@@ -751,6 +754,7 @@ namespace FlowBreeze
                     }
 
                     topRow = GetNextTTBBranchRow(newShape, props.BranchSpacing);
+                    bi.ShapeName = newShape.Name;
                     Utilities.MRCO(newShape);
                 }
 

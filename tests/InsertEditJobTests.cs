@@ -243,6 +243,10 @@ namespace FlowBreeze.Tests
                 Assert.True(Right(letters) < parcels.Left);
                 Assert.Equal("Bottom-Top", Sides(Join(s, sort, letters)));
                 Assert.Equal("Bottom-Top", Sides(Join(s, sort, parcels)));
+                // The cell below the first branch is selected for the next symbol.
+                var next = (Excel.Range)s.App.ActiveCell;
+                Assert.Equal(letters.TopLeftCell.Column, next.Column);
+                Assert.True(Convert.ToSingle(next.Top) > Bottom(letters));
             }
         }
 
