@@ -23,9 +23,9 @@ namespace FlowBreeze.Tests
         }
 
         /// <summary>Runs the body with the config's UseFloatingWindows (and font, when given) set, then puts the settings back.</summary>
-        private static void WithFloatingWindows(bool floating, Action body, string fontName = null)
+        private static void WithFloatingWindows(bool floating, Action body, string fontName = null, float fontSize = 0)
         {
-            using (KeptSettings.WithConfig(c => { c.UseFloatingWindows = floating; c.FontName = fontName ?? c.FontName; }))
+            using (KeptSettings.WithConfig(c => { c.UseFloatingWindows = floating; c.FontName = fontName ?? c.FontName; c.FontSize = fontSize > 0 ? fontSize : c.FontSize; }))
                 body();
         }
 
@@ -89,7 +89,8 @@ namespace FlowBreeze.Tests
                     try
                     {
                         Assert.True(pane.Visible);
-                        // The configured font isn't installed: overriding the style still adds the shapes.
+                        // The configured font isn't installed and its size isn't listed: overriding
+                        // the style still adds the shapes.
                         DialogDriver.Find<CheckBox>(pane, "chkOverrideStyle").Checked = true;
                         DialogDriver.Type(pane, "txtShapeText", "io:read the order");
                         DialogDriver.Press(pane, "btnAddShape");
@@ -100,7 +101,7 @@ namespace FlowBreeze.Tests
                     {
                         if (floating) pane.Close();
                     }
-                }, "No Such Font");
+                }, "No Such Font", 13);
 
                 // The prefix picks the data symbol and is cut from the text; the next symbol goes
                 // below it in the same column, joined by a flowline.

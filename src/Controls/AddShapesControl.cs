@@ -116,6 +116,10 @@ namespace FlowBreeze.Controls
             try
             {
                 this.cboFontSizes.SelectedItem = size;
+                if (this.cboFontSizes.SelectedIndex < 0)
+                {
+                    this.cboFontSizes.SelectedIndex = 0;
+                }
             }
             catch
             {
@@ -405,6 +409,8 @@ namespace FlowBreeze.Controls
                             imagePath = ShapePictureFill.GetPictureFilePath ();
                             if (string.IsNullOrEmpty (imagePath) == true)
                             {
+                                this._config.FontName = originalFontName;
+                                this._config.FontSize = originalFontSize;
                                 Utilities.MRCO (sheet);
                                 return;
                             }
