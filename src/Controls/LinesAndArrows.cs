@@ -79,9 +79,9 @@ namespace FlowBreeze.Controls
     {
       // Same 1-based mapping as GetLine, with out-of-range values falling back to index 0.
       var i = styleId - 1;
-      if (i < 0 || i >= imlLines2010.Images.Count)
+      if (i < 0 || i >= imlEndArrowheadStyle.Images.Count)
         i = 0;
-      return imlLines2013.Images[i];
+      return imlEndArrowheadStyle.Images[i];
     }
   }
 }
