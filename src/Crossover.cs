@@ -280,8 +280,8 @@ namespace FlowBreeze
                         // a 10 pt grid and bottoms at 100 and 140 the arc top is 160.
                         arc.Top = bsmax + 2 * gridSize;
                     } else if (side1 == fbShapeSide.Top && side2 == fbShapeSide.Top) {
-                        float ptmax = pt1.Y > pt2.Y ? pt1.Y : pt2.Y;
-                        arc.Top = ptmax - 2 * gridSize;
+                        float ptmin = pt1.Y < pt2.Y ? pt1.Y : pt2.Y;
+                        arc.Top = ptmin - 2 * gridSize;
                     } else if (side1 == fbShapeSide.Left && side2 == fbShapeSide.Left) {
                         float ptmin = pt1.X < pt2.X ? pt1.X : pt2.X;
                         // Uses arc.Height because at 90 or 270 degrees the arc's height lies along
