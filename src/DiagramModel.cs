@@ -167,8 +167,8 @@ namespace FlowBreeze
             {
                 ShapeName = line.Name
             };
-            Microsoft.Office.Interop.Excel.ConnectorFormat format = line.ConnectorFormat;
-            if (format.BeginConnected == Microsoft.Office.Core.MsoTriState.msoTrue)
+            Microsoft.Office.Interop.Excel.ConnectorFormat format = line.Connector == Microsoft.Office.Core.MsoTriState.msoTrue ? line.ConnectorFormat : null;
+            if (format != null && format.BeginConnected == Microsoft.Office.Core.MsoTriState.msoTrue)
             {
                 Microsoft.Office.Interop.Excel.Shape beginShape = format.BeginConnectedShape;
                 diagLine.BeginShapeName = beginShape.Name;
@@ -178,7 +178,7 @@ namespace FlowBreeze
             {
                 diagLine.BeginShapeName = string.Empty;
             }
-            if (format.EndConnected == Microsoft.Office.Core.MsoTriState.msoTrue)
+            if (format != null && format.EndConnected == Microsoft.Office.Core.MsoTriState.msoTrue)
             {
                 Microsoft.Office.Interop.Excel.Shape endShape = format.EndConnectedShape;
                 diagLine.EndShapeName = endShape.Name;
@@ -188,7 +188,10 @@ namespace FlowBreeze
             {
                 diagLine.EndShapeName = string.Empty;
             }
-            Utilities.MRCO(format);
+            if (format != null)
+            {
+                Utilities.MRCO(format);
+            }
             diagLine.SpansPages = false;
 
             _diagramLines.Add(diagLine);
