@@ -8,5 +8,7 @@ namespace FlowBreeze
         public string ShapeName { get; set; }
         public string OriginalText { get; set; }
         public string NewText { get; set; }
+        public string BookName { get; set; }
+        public string SheetName { get; set; }
     }
 }

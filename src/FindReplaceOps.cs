@@ -43,6 +43,16 @@ namespace FlowBreeze
                     Excel.Shapes shapes = sheet.Shapes;
                     frItems = ShapeUtilities.GetShapesWithText(shapes);
 
+                    // Each item keeps its workbook and sheet, so an undo restores the text there
+                    // and not on whichever sheet is active by then.
+                    Excel.Workbook book = sheet.Parent as Excel.Workbook;
+                    foreach (FindReplaceItem item in frItems)
+                    {
+                        item.BookName = book.Name;
+                        item.SheetName = sheet.Name;
+                    }
+                    Utilities.MRCO(book);
+
                     Utilities.MRCO(shapes);
                     Utilities.MRCO(sheet);
                 }
@@ -60,7 +70,9 @@ namespace FlowBreeze
         {
             try
             {
-                Excel.Worksheet sheet = XL.App.ActiveSheet as Excel.Worksheet;
+                Excel.Workbook book = XL.App.Workbooks[frItems[0].BookName];
+                Excel.Worksheet sheet = book.Sheets[frItems[0].SheetName] as Excel.Worksheet;
+                Utilities.MRCO(book);
 
                 if (sheet != null)
                 {

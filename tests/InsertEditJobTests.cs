@@ -474,12 +474,17 @@ namespace FlowBreeze.Tests
                     DialogDriver.Press(f, "btnCancel");
                 });
                 s.Click("adxFlowBreezeFindReplace");
-                Assert.NotNull(s.Shape("Check box"));
+                Excel.Worksheet searched = s.Sheet;
+                string name = s.Shape("Check box").Name;
+                // Another sheet is active at the undo, with a shape of the same name.
+                s.App.ActiveWorkbook.Sheets.Add();
+                AddShape(s, MsoAutoShapeType.msoShapeFlowchartProcess, "Other", "C3").Name = name;
 
                 s.Click("adxFlowBreezeReplaceUndo");
 
-                Assert.NotNull(s.Shape("Check order"));
-                Assert.NotNull(s.Shape("Bill"));
+                Assert.NotNull(s.Shape("Other"));
+                Assert.NotNull(Shape(searched, "Check order"));
+                Assert.NotNull(Shape(searched, "Bill"));
                 Assert.False(s.Field<AddinExpress.MSO.ADXRibbonButton>("adxFlowBreezeReplaceUndo").Enabled);
             }
         }

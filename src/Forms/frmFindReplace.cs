@@ -151,6 +151,8 @@ namespace FlowBreeze.Forms
                         replaced = new FindReplaceItem()
                         {
                             ShapeName = item.ShapeName,
+                            BookName = item.BookName,
+                            SheetName = item.SheetName,
                             OriginalText = item.OriginalText,
                             NewText = newText
                         };
