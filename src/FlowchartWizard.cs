@@ -83,7 +83,9 @@ namespace FlowBreeze
 
                     if (sheetToUse != null)
                     {
-                        ClearWorksheet(sheetToUse, fwp.InputRangeAddress, fwp.HasTemplate);
+                        // The source cells stay when the shapes drawn over them are linked to them.
+                        if (sheetToUse.Name != sheet.Name || !fwp.LinkToCells)
+                            ClearWorksheet(sheetToUse, fwp.InputRangeAddress, fwp.HasTemplate);
 
                         // Activation happens only when the output sheet differs from the source
                         // sheet.
@@ -116,10 +118,10 @@ namespace FlowBreeze
                     if (config.HideGridlines)
                         Utilities.ToggleGridlines(false, 0);
 
-                    // When the flowchart is drawn over the source table, each entry's source cell
-                    // is cleared once the flowchart is done. This relies on CellAddress still
-                    // pointing at the data.
-                    if (sheetToUse.Name == sheet.Name)
+                    // When the flowchart is drawn over the source table and shapes are not linked
+                    // to cells, each entry's source cell is cleared once the flowchart is done.
+                    // This relies on CellAddress still pointing at the data.
+                    if (sheetToUse.Name == sheet.Name && !fwp.LinkToCells)
                     {
                         // clear source data from current worksheet
                         foreach (FlowchartWizardEntry entry in entries)

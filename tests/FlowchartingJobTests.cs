@@ -318,6 +318,22 @@ namespace FlowBreeze.Tests
                 // The source text is cleared when the chart is drawn on its own sheet.
                 Assert.Null(source.Range["A1"].Value2);
             }
+            // Shapes linked to the source cells keep them and their text.
+            using (new KeptSettings())
+            using (var s = new AddinSession())
+            {
+                s.Sheet.Range["A1"].Value2 = "Start";
+                s.Sheet.Range["A2"].Value2 = "Stop";
+                s.Click("adxFlowBreezeFlowchartWizard");
+                frmFlowchartWizard wizard = OpenWizard();
+                DialogDriver.Find<RadioButton>(wizard, "radExistingSheet").Checked = true;
+                DialogDriver.Find<CheckBox>(wizard, "chkHasTemplate").Checked = false;
+                DialogDriver.Find<CheckBox>(wizard, "chkLinkToCells").Checked = true;
+                DialogDriver.Press(wizard, "btnOK");
+
+                Assert.Equal("Start", Cell(s.Sheet, "A1"));
+                Assert.NotNull(s.Shape("Start"));
+            }
         }
 
         [Fact]
