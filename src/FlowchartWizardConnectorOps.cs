@@ -19,7 +19,7 @@ namespace FlowBreeze
                 entry.Connectors = new List<FlowchartWizardConnector>();
 
             // For a connector or off-page connector shape that is not aligned with the next entry,
-            // the connector is still added with no parent, target or name set.
+            // no connector is added.
             FlowchartWizardConnector newConnector = new FlowchartWizardConnector();
             if (entry.SymbolId == MsoAutoShapeType.msoShapeFlowchartConnector ||
                 entry.SymbolId == MsoAutoShapeType.msoShapeFlowchartOffpageConnector)
@@ -37,6 +37,10 @@ namespace FlowBreeze
                     // sets both sides.
                     newConnector.ConnectionSide = isTTB ? "bottom" : "right";
                     newConnector.ConnectorLabel = "";
+                }
+                else
+                {
+                    return;
                 }
             }
             else
