@@ -943,7 +943,7 @@ namespace FlowBreeze
                     hyperlinkParts.EntryText = entry;
 
                     // get remainder after the title
-                    string hyperlink = fullEntryLowerCase.Substring(index);
+                    string hyperlink = fullEntryText.Substring(index + "link:".Length);
                     // Replace removes every "link:" in the remainder, not just the leading one.
                     hyperlink = hyperlink.Replace("link:", "").Trim();
                     
@@ -955,16 +955,16 @@ namespace FlowBreeze
                     if (hyperlinkParts.HasHyperlink)
                     {
                         // if it's a www, automatically prepend the http
-                        if (hyperlink.StartsWith("www."))
+                        if (hyperlink.StartsWith("www.", StringComparison.OrdinalIgnoreCase))
                         {
                             hyperlink = "http://" + hyperlink;
                         }
                         
                         // check for http, file, or sub-address
-                        if (hyperlink.StartsWith("http://") ||
-                            hyperlink.StartsWith("https://") ||
-                            hyperlink.StartsWith("ftp://") ||
-                            hyperlink.StartsWith("mailto:"))
+                        if (hyperlink.StartsWith("http://", StringComparison.OrdinalIgnoreCase) ||
+                            hyperlink.StartsWith("https://", StringComparison.OrdinalIgnoreCase) ||
+                            hyperlink.StartsWith("ftp://", StringComparison.OrdinalIgnoreCase) ||
+                            hyperlink.StartsWith("mailto:", StringComparison.OrdinalIgnoreCase))
                         {
                             // This is an external address
                             hyperlinkParts.HyperlinkAddress = hyperlink;
