@@ -37,8 +37,8 @@ namespace FlowBreeze.Forms
 
             try
             {
-                // Any exception here, from loading or from filling the tree, is swallowed. The
-                // dialog then opens with an empty or partly filled tree.
+                // Any exception here, from loading or from filling the tree, is logged and shown.
+                // OK is then disabled so an empty or partly filled tree is never returned.
                 _dtc = DataAccessXML.LoadDisabledToolbarControls();
 
                 if (_dtc != null)
@@ -51,12 +51,18 @@ namespace FlowBreeze.Forms
                 }
                 else
                 {
-                    // With no settings the tree stays empty. Every IsNodeChecked call then returns
-                    // false, so DisabledControls reports every control as disabled.
+                    // With no settings, or a file that can't be read, the tree stays empty and OK
+                    // is disabled, as an empty tree would report every control as disabled.
+                    btnOK.Enabled = false;
                     Messages.ShowFileNotFoundMessage("DisabledToolbarControls.xml");
                 }
             }
-            catch { }
+            catch (Exception ex)
+            {
+                EventLogger.LogEvent(ex);
+                btnOK.Enabled = false;
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
