@@ -4,6 +4,7 @@ namespace FlowBreeze.Forms
 	using System.Drawing;
 	using System.Drawing.Imaging;
 	using System.IO;
+	using System.Net;
 	using System.Text;
 	using System.Windows.Forms;
 
@@ -551,7 +552,7 @@ namespace FlowBreeze.Forms
         }
 
         /// <summary>
-        /// An exception is logged, and whatever was appended before it is returned.
+        /// An exception is logged and rethrown, so the caller can report the failure.
         /// </summary>
         private string GetHTML()
         {
@@ -583,14 +584,14 @@ namespace FlowBreeze.Forms
                     if (hasHyperlinks)
                         imageHtml += "usemap='#" + this._imageExporter.LinkMapName + "' ";
                     imageHtml += "width='" + this.ThumbnailWidth + "' height='" + this.ThumbnailHeight + "' alt='" +
-                                 AltTag + "'></a>";
+                                 WebUtility.HtmlEncode(AltTag) + "'></a>";
                 }
                 else
                 {
                     imageHtml += "<img src='" + this.ImageRelativeFilePath + "' ";
                     if (hasHyperlinks)
                         imageHtml += "usemap='#" + this._imageExporter.LinkMapName + "' ";
-                    imageHtml += "width='" + _imageWidth + "' height='" + _imageHeight + "' alt='" + AltTag + "'>";
+                    imageHtml += "width='" + _imageWidth + "' height='" + _imageHeight + "' alt='" + WebUtility.HtmlEncode(AltTag) + "'>";
                 }
 
                 // The map element follows the img inside the same paragraph. usemap refers to it
@@ -601,12 +602,12 @@ namespace FlowBreeze.Forms
                 html.AppendLine("<!doctype html>");
                 html.AppendLine("<html>");
                 html.AppendLine("<head>");
-                html.AppendLine("<title>" + this.PageTitle + "</title>");
+                html.AppendLine("<title>" + WebUtility.HtmlEncode(this.PageTitle) + "</title>");
                 html.AppendLine("</head>");
                 html.AppendLine("<body>");
 
                 if (!string.IsNullOrEmpty(this.PageHeading))
-                    html.AppendLine("<h1>" + this.PageHeading + "</h1>");
+                    html.AppendLine("<h1>" + WebUtility.HtmlEncode(this.PageHeading) + "</h1>");
                 html.AppendLine("<p>" + imageHtml + "</p>");
                 if (!string.IsNullOrEmpty(this.ImageDescription))
                     html.AppendLine("<p>" + this.ImageDescription + "</p>");
@@ -617,6 +618,7 @@ namespace FlowBreeze.Forms
             catch (Exception ex)
             {
                 EventLogger.LogEvent(ex);
+                throw;
             }
 
             return html.ToString();
@@ -634,7 +636,7 @@ namespace FlowBreeze.Forms
             if (this._imageWidth != 0)
             {
                 var newHeight = Convert.ToInt32((this.nudThumbnailWidth.Value*this._imageHeight)/this._imageWidth);
-                this.nudThumbnailHeight.Value = newHeight;
+                this.nudThumbnailHeight.Value = Math.Max(this.nudThumbnailHeight.Minimum, Math.Min(this.nudThumbnailHeight.Maximum, newHeight));
             }
         }
 
@@ -643,7 +645,7 @@ namespace FlowBreeze.Forms
             if (this._imageHeight != 0)
             {
                 var newWidth = Convert.ToInt32((this.nudThumbnailHeight.Value*this._imageWidth)/this._imageHeight);
-                this.nudThumbnailWidth.Value = newWidth;
+                this.nudThumbnailWidth.Value = Math.Max(this.nudThumbnailWidth.Minimum, Math.Min(this.nudThumbnailWidth.Maximum, newWidth));
             }
         }
 
