@@ -223,6 +223,7 @@ namespace FlowBreeze.Forms
                 // is matched. For example, 10.5 selects "10".
                 cboTemplateFontSize.SelectedItem =
                     ((int)_props.TemplateFontSize).ToString(CultureInfo.InvariantCulture);
+                if (cboTemplateFontSize.SelectedIndex < 0) { cboTemplateFontSize.SelectedIndex = 0; }
             }
             catch
             {
