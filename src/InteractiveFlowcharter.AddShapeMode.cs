@@ -619,9 +619,22 @@ namespace FlowBreeze
 							}
 						}
 
+						Excel.Range terminatorCell = null;
 						if (isConfirmedToAddTerminator)
 						{
-							Excel.Range terminatorCell = _sheet.get_Range(nextAddress, Type.Missing);
+							try
+							{
+								terminatorCell = _sheet.get_Range(nextAddress, Type.Missing);
+							}
+							catch (Exception err)
+							{
+								EventLogger.LogEvent(err);
+								Messages.ShowErrMsg(GetTerminatorErrorMessage(), "FlowBreeze");
+							}
+						}
+
+						if (terminatorCell != null)
+						{
 
 							// IMPORTANT:  terminatorCell.Select is required to indicate to the user where the END terminator will be added
 							terminatorCell.Select();
@@ -793,10 +806,7 @@ namespace FlowBreeze
 			}
 			catch (System.Runtime.InteropServices.COMException err)
 			{
-				// Excel refuses a terminator cell that isn't one, such as "ZZ0".
 				EventLogger.LogEvent(err);
-				Messages.ShowErrMsg(GetTerminatorErrorMessage(), "FlowBreeze");
-				UnsinkWorksheetEvents();
 			}
 			catch (Exception err)
 			{
