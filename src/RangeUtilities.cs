@@ -679,12 +679,32 @@ namespace FlowBreeze
 				workingSheet.Activate();
 
 				// Two extra cells forces Excel to calculate another break.
-				var mark1 = workingSheet.get_Range("A1", Type.Missing);
-				mark1.set_Value(Type.Missing, ".");
-				var mark2 = workingSheet.get_Range(overallPageLimitAddress, Type.Missing);
-				mark2.set_Value(Type.Missing, "..");
-                Utilities.MRCO(mark2);
-                Utilities.MRCO(mark1);
+				try
+				{
+					var mark1 = workingSheet.get_Range("A1", Type.Missing);
+					mark1.set_Value(Type.Missing, ".");
+					var mark2 = workingSheet.get_Range(overallPageLimitAddress, Type.Missing);
+					mark2.set_Value(Type.Missing, "..");
+                    Utilities.MRCO(mark2);
+                    Utilities.MRCO(mark1);
+				}
+				catch
+				{
+					// Remove the working copy and return to the original sheet before passing the error on.
+					bool alertsSetting = XL.App.DisplayAlerts;
+					XL.App.DisplayAlerts = false;
+					try
+					{
+						workingSheet.Delete();
+					}
+					finally
+					{
+						XL.App.DisplayAlerts = alertsSetting;
+					}
+					Utilities.MRCO(workingSheet);
+					sheet.Activate();
+					throw;
+				}
                 Utilities.MRCO(sheets);
                 Utilities.MRCO(wkb);
 
