@@ -470,11 +470,11 @@ namespace FlowBreeze
                 else
                 {
                     string text2 = shapeText;
-                    // The chunks start at 1 because Characters is 1-based, but Substring is
-                    // 0-based, so the first character of shapeText is never inserted.
+                    // The chunks start at 1 because Characters is 1-based, while Substring is
+                    // 0-based, so the substring start is offset by one.
                     for (int i = 1; i <= text2.Length; i = i + 250)
                     {
-                        string insertString = ((i + 250) <= text2.Length) ? text2.Substring(i, 250) : text2.Substring(i);
+                        string insertString = ((i + 250) <= text2.Length) ? text2.Substring(i - 1, 250) : text2.Substring(i - 1);
                         Characters sectionCharacters = textFrame.Characters(i, Type.Missing);
                         sectionCharacters.Insert(insertString);
                         Utilities.MRCO(sectionCharacters);
@@ -811,7 +811,7 @@ namespace FlowBreeze
                     string text = shapeText;
                     for (int i = 1; i <= text.Length; i = i + 250)
                     {
-                        string insertString = ((i + 250) <= text.Length) ? text.Substring(i, 250) : text.Substring(i);
+                        string insertString = ((i + 250) <= text.Length) ? text.Substring(i - 1, 250) : text.Substring(i - 1);
                         Characters sectionCharacters = textFrame.Characters(i, Type.Missing);
                         sectionCharacters.Insert(insertString);
                         Utilities.MRCO(sectionCharacters);
