@@ -207,10 +207,10 @@ namespace FlowBreeze
                 else
                 {
                     // Chunks of 250 start at 1 because Characters is 1-based, but Substring is
-                    // 0-based, so the first character of text is never inserted.
+                    // 0-based, so the substring starts one position earlier.
                     for (int i = 1; i <= textLength; i = i + 250)
                     {
-                        string insertString = ((i + 250) <= textLength) ? text.Substring(i, 250) : text.Substring(i);
+                        string insertString = ((i + 250) <= textLength) ? text.Substring(i - 1, 250) : text.Substring(i - 1);
                         Characters sectionCharacters = textFrame.Characters(i, Type.Missing);
                         sectionCharacters.Insert(insertString);
                         Utilities.MRCO(sectionCharacters);
