@@ -249,17 +249,17 @@ namespace FlowBreeze
 						{
 							if (XL.Version >= 12)
 							{
-								ps.BottomMargin = XL.App.InchesToPoints(1.8f);
-								ps.TopMargin = XL.App.InchesToPoints(1.8f);
-								ps.LeftMargin = XL.App.InchesToPoints(1);
-								ps.RightMargin = XL.App.InchesToPoints(1);
+								ps.BottomMargin = XL.App.InchesToPoints(.75);
+								ps.TopMargin = XL.App.InchesToPoints(.75);
+								ps.LeftMargin = XL.App.InchesToPoints(.25);
+								ps.RightMargin = XL.App.InchesToPoints(.25);
 							}
 							else
 							{
-								ps.BottomMargin = XL.App.InchesToPoints(1.8f);
-								ps.TopMargin = XL.App.InchesToPoints(1.8f);
-								ps.LeftMargin = XL.App.InchesToPoints(1);
-								ps.RightMargin = XL.App.InchesToPoints(1);
+								ps.BottomMargin = XL.App.InchesToPoints(.75);
+								ps.TopMargin = XL.App.InchesToPoints(.75);
+								ps.LeftMargin = XL.App.InchesToPoints(.25);
+								ps.RightMargin = XL.App.InchesToPoints(.25);
 							}
 						}
 						Utilities.MRCO(ps);
