@@ -138,14 +138,15 @@ namespace FlowBreeze
         /// </summary>
         private void SetFieldProperties()
         {
-            // Visibility is cumulative by ID, so layout N shows fields 1..N. For logo layouts 7-10
-            // this also marks fields that the switch never positions as visible.
-            _field1.Visible = (_headerLayout >= 1) ? true : false;
-            _field2.Visible = (_headerLayout >= 2) ? true : false;
-            _field3.Visible = (_headerLayout >= 3) ? true : false;
-            _field4.Visible = (_headerLayout >= 4) ? true : false;
-            _field5.Visible = (_headerLayout >= 5) ? true : false;
-            _field6.Visible = (_headerLayout >= 6) ? true : false;
+            // Visibility is cumulative, so text layout N shows fields 1..N and logo layout N
+            // (7-10) shows fields 1..N-6.
+            int visibleCount = (_headerLayout >= 7 && _headerLayout <= 10) ? _headerLayout - 6 : _headerLayout;
+            _field1.Visible = (visibleCount >= 1) ? true : false;
+            _field2.Visible = (visibleCount >= 2) ? true : false;
+            _field3.Visible = (visibleCount >= 3) ? true : false;
+            _field4.Visible = (visibleCount >= 4) ? true : false;
+            _field5.Visible = (visibleCount >= 5) ? true : false;
+            _field6.Visible = (visibleCount >= 6) ? true : false;
             // Logo layouts are exactly 7 and above. Row count is 2 for layouts 3 and up, which
             // includes layout 7 even though it only fills row 1.
             _hasLogo = (_headerLayout >= 7) ? true : false;
