@@ -148,7 +148,7 @@ namespace FlowBreeze
                     case fbShapeSide.Left:
                         // Used only if the two-column offset returns null.
                         num = 0.1F;
-                        Microsoft.Office.Interop.Excel.Range range = topLeftCell.get_Offset(0, -2);
+                        Microsoft.Office.Interop.Excel.Range range = ((topLeftCell.Column > 2) ? topLeftCell.get_Offset(0, -2) : null);
                         if (range != null)
                         {
                             num = System.Convert.ToSingle(range.Left);
@@ -239,17 +239,23 @@ namespace FlowBreeze
                         textFrame.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                         break;
                     case fbShapeSide.Left:
-                        Microsoft.Office.Interop.Excel.Range range5 = topLeftCell.get_Offset(0, -2);
+                        Microsoft.Office.Interop.Excel.Range range5 = ((topLeftCell.Column > 2) ? topLeftCell.get_Offset(0, -2) : null);
                         // The label's right edge lands num3 points past the left of the cell two
                         // columns left of the shape. For example, cell left 120, label width 60
                         // and num3 7.5 give left = 67.5 and a right edge of 127.5. The text is
                         // right-aligned so it hugs that edge.
-                        num = (System.Convert.ToSingle(range5.Left) - shape.Width + num3);
+                        if (range5 != null)
+                        {
+                            num = (System.Convert.ToSingle(range5.Left) - shape.Width + num3);
+                        }
                         // Vertically centres the label on the shape: shape middle minus half the
                         // label height.
                         num2 = (ShapeUtilities.GetShapeMiddleY(branchShape) - (shape.Height / 2F));
                         textFrame.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
-                        Utilities.MRCO(range5);
+                        if (range5 != null)
+                        {
+                            Utilities.MRCO(range5);
+                        }
                         break;
                     case fbShapeSide.Right:
                         // shape.Left still holds the provisional x, the left of the cell two
