@@ -454,11 +454,11 @@ namespace FlowBreeze
                 // zero-width or zero-height union also stays Empty.
                 if (gotIt)
                 {
-                    // The RectangleF is built with maxRight and maxBottom in its width and height
-                    // slots, so Right and Bottom read as left plus right edge. A shape at left 100
-                    // and right 300 yields Width 300, not 200.
+                    // The RectangleF takes the spans from the left and top edges as its width and
+                    // height, so Right and Bottom match the outer edges. A shape at left 100
+                    // and right 300 yields Width 200.
                     if ((maxRight > minLeft) && (maxBottom > minTop))
-                        rect = new RectangleF(minLeft, minTop, maxRight, maxBottom);
+                        rect = new RectangleF(minLeft, minTop, maxRight - minLeft, maxBottom - minTop);
                 }
             }
             catch (System.Exception ex)
@@ -563,14 +563,15 @@ namespace FlowBreeze
                     {
                         // Template and flowchart key groups are left whole so their parts stay
                         // together.
+                        string parentName = shape.Name;
                         ShapeRange shapeRange = shape.Ungroup();
                         Shape firstShape = shapeRange.Item(1);
 
                         UngroupedItem item = new UngroupedItem();
-                        // shape.Name is read after Ungroup, so ParentName depends on the group
-                        // object still answering for its name. Only the first child's name is kept
+                        // shape.Name is read before Ungroup, while the group object still answers
+                        // for its name. Only the first child's name is kept
                         // per group.
-                        item.ParentName = shape.Name;
+                        item.ParentName = parentName;
                         // Index counts ungroup steps from 0 in the order done, across all passes.
                         item.Index = index;
                         item.Name = firstShape.Name;
