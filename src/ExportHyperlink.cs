@@ -15,49 +15,49 @@ namespace FlowBreeze
         /// </summary>
         public string GetAreaElement(float xOffset, float yOffset, float scale)
         {
-            int num;
-            int num2;
-            int num3;
-            int num4;
-            string str;
+            int left;
+            int right;
+            int top;
+            int bottom;
+            string area;
             try
             {
-                num = Convert.ToInt32((float) ((this.X1 - xOffset) * scale));
+                left = Convert.ToInt32((this.X1 - xOffset) * scale);
             }
             catch (OverflowException)
             {
                 // An out-of-range value is clamped to int.MaxValue so one oversized coordinate
                 // doesn't stop the whole map from being written.
-                num = 0x7fffffff;
+                left = int.MaxValue;
             }
             try
             {
-                num2 = Convert.ToInt32((float) ((this.X2 - xOffset) * scale));
+                right = Convert.ToInt32((this.X2 - xOffset) * scale);
             }
             catch (OverflowException)
             {
-                num2 = 0x7fffffff;
+                right = int.MaxValue;
             }
             try
             {
-                num3 = Convert.ToInt32((float) ((this.Y1 - yOffset) * scale));
+                top = Convert.ToInt32((this.Y1 - yOffset) * scale);
             }
             catch (OverflowException)
             {
-                num3 = 0x7fffffff;
+                top = int.MaxValue;
             }
             try
             {
-                num4 = Convert.ToInt32((float) ((this.Y2 - yOffset) * scale));
+                bottom = Convert.ToInt32((this.Y2 - yOffset) * scale);
             }
             catch (OverflowException)
             {
-                num4 = 0x7fffffff;
+                bottom = int.MaxValue;
             }
             // HTML rect coords run left, top, right, bottom, so the Y1 value comes second, between
             // the two X values.
-            str = string.Format("<area shape='rect' coords='{0}, {1}, {2}, {3}' href='{4}' alt='{5}' />", new object[] { num, num3, num2, num4, HtmlAttributeEncode(this.LinkPath), HtmlAttributeEncode(this.AltText) });
-            return str;
+            area = string.Format("<area shape='rect' coords='{0}, {1}, {2}, {3}' href='{4}' alt='{5}' />", new object[] { left, top, right, bottom, HtmlAttributeEncode(this.LinkPath), HtmlAttributeEncode(this.AltText) });
+            return area;
         }
 
         private static string HtmlAttributeEncode(string value)

@@ -54,13 +54,12 @@ namespace FlowBreeze
         /// </summary>
         public string GetMapElement(bool external, float scale)
         {
-            string str = "";
+            string map = "";
             if ((external ? this.ExternalCount : this.TotalCount) > 0)
             {
-                // The name written here must match MAP_NAME, since MapName is what the image's
-                // usemap attribute refers to.
-                string str2 = Environment.NewLine + "<map name='flowchart-link_map'>";
-                string str3 = "";
+                // MapName gives the same name for the image's usemap attribute.
+                string mapStart = Environment.NewLine + "<map name='" + MAP_NAME + "'>";
+                string areas = "";
                 foreach (ExportHyperlink link in this.Links)
                 {
                     if (external)
@@ -69,36 +68,36 @@ namespace FlowBreeze
                         {
                             // Offsets use the box of all links, local ones included, so
                             // external-only output is placed relative to the same origin.
-                            str3 = str3 + link.GetAreaElement(this._x1, this._y1, scale) + Environment.NewLine;
+                            areas = areas + link.GetAreaElement(this._x1, this._y1, scale) + Environment.NewLine;
                         }
                     }
                     else
                     {
-                        str3 = str3 + link.GetAreaElement(this._x1, this._y1, scale) + Environment.NewLine;
+                        areas = areas + link.GetAreaElement(this._x1, this._y1, scale) + Environment.NewLine;
                     }
                 }
-                string str4 = "</map>";
-                str = str2 + Environment.NewLine + str3 + str4 + Environment.NewLine;
+                string mapEnd = "</map>";
+                map = mapStart + Environment.NewLine + areas + mapEnd + Environment.NewLine;
             }
-            return str;
+            return map;
         }
 
         public int ExternalCount
         {
             get
             {
-                int num = 0;
+                int count = 0;
                 if (this.Links != null)
                 {
                     foreach (ExportHyperlink link in this.Links)
                     {
                         if (!link.IsLocal)
                         {
-                            num++;
+                            count++;
                         }
                     }
                 }
-                return num;
+                return count;
             }
         }
 
@@ -106,18 +105,18 @@ namespace FlowBreeze
         {
             get
             {
-                int num = 0;
+                int count = 0;
                 if (this.Links != null)
                 {
                     foreach (ExportHyperlink link in this.Links)
                     {
                         if (link.IsLocal)
                         {
-                            num++;
+                            count++;
                         }
                     }
                 }
-                return num;
+                return count;
             }
         }
 
@@ -130,12 +129,12 @@ namespace FlowBreeze
         {
             get
             {
-                int num = 0;
+                int count = 0;
                 if (this.Links != null)
                 {
-                    num = this.Links.Count;
+                    count = this.Links.Count;
                 }
-                return num;
+                return count;
             }
         }
 

@@ -16,13 +16,13 @@ namespace FlowBreeze
                 // Screen updating is switched off for the whole build and restored in the finally
                 // block, so it comes back on even when a step throws.
                 XL.App.ScreenUpdating = false;
-                float num = RangeUtilities.RangeLeft(sheet, cellAddress);
-                float num2 = RangeUtilities.RangeTop(sheet, cellAddress);
+                float left = RangeUtilities.RangeLeft(sheet, cellAddress);
+                float top = RangeUtilities.RangeTop(sheet, cellAddress);
                 Microsoft.Office.Interop.Excel.Shapes shapes = sheet.Shapes;
                 if (shapes != null)
                 {
                     Microsoft.Office.Interop.Excel.Shape shape = shapes.AddTextbox(Microsoft.Office.Core.MsoTextOrientation.msoTextOrientationHorizontal
-                            , num, num2, 100F, 25.5F);
+                            , left, top, 100F, 25.5F);
                     if (shape != null)
                     {
                         Microsoft.Office.Interop.Excel.TextFrame textFrame = shape.TextFrame;
@@ -124,54 +124,54 @@ namespace FlowBreeze
                 Microsoft.Office.Interop.Excel.Range bottomRightCell = branchShape.BottomRightCell;
                 // These 15-point values stay in place only for an offset cell that comes back
                 // null. Every other path overwrites them.
-                float num = 15F;
-                float num2 = 15F;
+                float left = 15F;
+                float top = 15F;
                 switch (labelSide)
                 {
                     case fbShapeSide.Top:
-                        num = System.Convert.ToSingle(topLeftCell.Left);
+                        left = System.Convert.ToSingle(topLeftCell.Left);
                         // 0.1 keeps the label at the sheet's top edge when there are not two rows
                         // above the shape to offset into.
-                        num2 = 0.1F;
+                        top = 0.1F;
                         // The label goes two rows above the shape's top-left cell, and only when
                         // the shape starts below row 2.
                         if ((topLeftCell.Row > 2))
                         {
-                            Microsoft.Office.Interop.Excel.Range range3 = topLeftCell.get_Offset(-2, 0);
-                            if (range3 != null)
+                            Microsoft.Office.Interop.Excel.Range twoRowsAbove = topLeftCell.get_Offset(-2, 0);
+                            if (twoRowsAbove != null)
                             {
-                                num2 = System.Convert.ToSingle(range3.Top);
-                                Utilities.MRCO(range3);
+                                top = System.Convert.ToSingle(twoRowsAbove.Top);
+                                Utilities.MRCO(twoRowsAbove);
                             }
                         }
                         break;
                     case fbShapeSide.Left:
                         // Used only if the two-column offset returns null.
-                        num = 0.1F;
-                        Microsoft.Office.Interop.Excel.Range range = ((topLeftCell.Column > 2) ? topLeftCell.get_Offset(0, -2) : null);
-                        if (range != null)
+                        left = 0.1F;
+                        Microsoft.Office.Interop.Excel.Range twoColumnsLeft = ((topLeftCell.Column > 2) ? topLeftCell.get_Offset(0, -2) : null);
+                        if (twoColumnsLeft != null)
                         {
-                            num = System.Convert.ToSingle(range.Left);
-                            Utilities.MRCO(range);
+                            left = System.Convert.ToSingle(twoColumnsLeft.Left);
+                            Utilities.MRCO(twoColumnsLeft);
                         }
-                        num2 = System.Convert.ToSingle(topLeftCell.Top);
+                        top = System.Convert.ToSingle(topLeftCell.Top);
                         break;
                     case fbShapeSide.Right:
-                        Microsoft.Office.Interop.Excel.Range range2 = bottomRightCell.get_Offset(0, 2);
-                        if (range2 != null)
+                        Microsoft.Office.Interop.Excel.Range twoColumnsRight = bottomRightCell.get_Offset(0, 2);
+                        if (twoColumnsRight != null)
                         {
-                            num = System.Convert.ToSingle(range2.Left);
-                            Utilities.MRCO(range2);
+                            left = System.Convert.ToSingle(twoColumnsRight.Left);
+                            Utilities.MRCO(twoColumnsRight);
                         }
-                        num2 = System.Convert.ToSingle(topLeftCell.Top);
+                        top = System.Convert.ToSingle(topLeftCell.Top);
                         break;
                     default:
-                        num = System.Convert.ToSingle(topLeftCell.Left);
-                        Microsoft.Office.Interop.Excel.Range range4 = bottomRightCell.get_Offset(2, 0);
-                        if (range4 != null)
+                        left = System.Convert.ToSingle(topLeftCell.Left);
+                        Microsoft.Office.Interop.Excel.Range twoRowsBelow = bottomRightCell.get_Offset(2, 0);
+                        if (twoRowsBelow != null)
                         {
-                            num2 = System.Convert.ToSingle(range4.Top);
-                            Utilities.MRCO(range4);
+                            top = System.Convert.ToSingle(twoRowsBelow.Top);
+                            Utilities.MRCO(twoRowsBelow);
                         }
                         break;
                 }
@@ -179,7 +179,7 @@ namespace FlowBreeze
                 // text before its width and height can be used to place it beside the shape.
                 Microsoft.Office.Interop.Excel.Shapes shapes = sheet.Shapes;
                 Microsoft.Office.Interop.Excel.Shape shape = shapes.AddTextbox(Microsoft.Office.Core.MsoTextOrientation.msoTextOrientationHorizontal
-                        , num, num2, 100F, 25.5F);
+                        , left, top, 100F, 25.5F);
                 Microsoft.Office.Interop.Excel.TextFrame textFrame = shape.TextFrame;
                 Microsoft.Office.Interop.Excel.Characters characters = textFrame.Characters(System.Type.Missing, System.Type.Missing);
                 characters.Text = labelText;
@@ -226,54 +226,54 @@ namespace FlowBreeze
                     fill.Transparency = ((config.BranchesTransparent ? 1 : 0));
                     Utilities.MRCO(fill);
                 }
-                // num3 is a small horizontal nudge, 6.375 points below XL.Version 12 and 7.5
+                // nudge is a small horizontal shift, 6.375 points below XL.Version 12 and 7.5
                 // points otherwise. The side placements below use it.
-                float num3 = ((XL.Version < 12) ? 6.375F : 7.5F);
+                float nudge = ((XL.Version < 12) ? 6.375F : 7.5F);
                 switch (labelSide)
                 {
                     case fbShapeSide.Top:
                         // Centres the label on the shape. For example, a shape middle at x = 200
                         // with a label 80 wide gives left = 200 - 40 = 160. The top set earlier is
                         // kept.
-                        num = (ShapeUtilities.GetShapeMiddleX(branchShape) - (shape.Width / 2F));
+                        left = (ShapeUtilities.GetShapeMiddleX(branchShape) - (shape.Width / 2F));
                         textFrame.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                         break;
                     case fbShapeSide.Left:
-                        Microsoft.Office.Interop.Excel.Range range5 = ((topLeftCell.Column > 2) ? topLeftCell.get_Offset(0, -2) : null);
-                        // The label's right edge lands num3 points past the left of the cell two
+                        Microsoft.Office.Interop.Excel.Range twoColumnsLeft = ((topLeftCell.Column > 2) ? topLeftCell.get_Offset(0, -2) : null);
+                        // The label's right edge lands nudge points past the left of the cell two
                         // columns left of the shape. For example, cell left 120, label width 60
-                        // and num3 7.5 give left = 67.5 and a right edge of 127.5. The text is
+                        // and nudge 7.5 give left = 67.5 and a right edge of 127.5. The text is
                         // right-aligned so it hugs that edge.
-                        if (range5 != null)
+                        if (twoColumnsLeft != null)
                         {
-                            num = (System.Convert.ToSingle(range5.Left) - shape.Width + num3);
+                            left = (System.Convert.ToSingle(twoColumnsLeft.Left) - shape.Width + nudge);
                         }
                         // Vertically centres the label on the shape: shape middle minus half the
                         // label height.
-                        num2 = (ShapeUtilities.GetShapeMiddleY(branchShape) - (shape.Height / 2F));
+                        top = (ShapeUtilities.GetShapeMiddleY(branchShape) - (shape.Height / 2F));
                         textFrame.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignRight;
-                        if (range5 != null)
+                        if (twoColumnsLeft != null)
                         {
-                            Utilities.MRCO(range5);
+                            Utilities.MRCO(twoColumnsLeft);
                         }
                         break;
                     case fbShapeSide.Right:
                         // shape.Left still holds the provisional x, the left of the cell two
-                        // columns right of the shape. Here it is pulled num3 points back toward
+                        // columns right of the shape. Here it is pulled nudge points back toward
                         // the shape, and the text is left-aligned.
-                        num = (shape.Left - num3);
-                        num2 = (ShapeUtilities.GetShapeMiddleY(branchShape) - (shape.Height / 2F));
+                        left = (shape.Left - nudge);
+                        top = (ShapeUtilities.GetShapeMiddleY(branchShape) - (shape.Height / 2F));
                         textFrame.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                         break;
                     default:
-                        num = (ShapeUtilities.GetShapeMiddleX(branchShape) - (shape.Width / 2F));
+                        left = (ShapeUtilities.GetShapeMiddleX(branchShape) - (shape.Width / 2F));
                         textFrame.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                         break;
                 }
                 // Position is set only after sizing and alignment, so the final width and height
                 // are the ones used.
-                shape.Left = num;
-                shape.Top = num2;
+                shape.Left = left;
+                shape.Top = top;
                 // The cell ranges are released only after the second switch, because the Left case
                 // reads topLeftCell again there.
                 Utilities.MRCO(topLeftCell);
