@@ -469,12 +469,11 @@ namespace FlowBreeze
                 // and insert this text in chunks. We already know the wrap width.
                 else
                 {
-                    string text2 = shapeText;
                     // The chunks start at 1 because Characters is 1-based, while Substring is
                     // 0-based, so the substring start is offset by one.
-                    for (int i = 1; i <= text2.Length; i = i + 250)
+                    for (int i = 1; i <= shapeText.Length; i = i + 250)
                     {
-                        string insertString = ((i + 250) <= text2.Length) ? text2.Substring(i - 1, 250) : text2.Substring(i - 1);
+                        string insertString = ((i + 250) <= shapeText.Length) ? shapeText.Substring(i - 1, 250) : shapeText.Substring(i - 1);
                         Characters sectionCharacters = textFrame.Characters(i, Type.Missing);
                         sectionCharacters.Insert(insertString);
                         Utilities.MRCO(sectionCharacters);
@@ -808,10 +807,9 @@ namespace FlowBreeze
                 // and insert this text in chunks. We already know the wrap width.
                 else
                 {
-                    string text = shapeText;
-                    for (int i = 1; i <= text.Length; i = i + 250)
+                    for (int i = 1; i <= shapeText.Length; i = i + 250)
                     {
-                        string insertString = ((i + 250) <= text.Length) ? text.Substring(i - 1, 250) : text.Substring(i - 1);
+                        string insertString = ((i + 250) <= shapeText.Length) ? shapeText.Substring(i - 1, 250) : shapeText.Substring(i - 1);
                         Characters sectionCharacters = textFrame.Characters(i, Type.Missing);
                         sectionCharacters.Insert(insertString);
                         Utilities.MRCO(sectionCharacters);

@@ -547,10 +547,10 @@ namespace FlowBreeze
 
             try
             {
-                double log10 = Math.Pow(10, power);
-                int num1 = Convert.ToInt32(Math.Round(val1 * log10, power));
-                int num2 = Convert.ToInt32(Math.Round(val2 * log10, power));
-                equal = (num1 == num2);
+                double factor = Math.Pow(10, power);
+                int scaled1 = Convert.ToInt32(Math.Round(val1 * factor, power));
+                int scaled2 = Convert.ToInt32(Math.Round(val2 * factor, power));
+                equal = (scaled1 == scaled2);
             }
             catch (Exception ex) { EventLogger.LogEvent(ex); }
 
