@@ -69,7 +69,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 1 start-up
+        #region Start-up
 
         [Fact]
         public void StartupShowsTrialCaptionAndTakesExcelsCulture()
@@ -92,7 +92,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 2 Start Flowcharting
+        #region Start Flowcharting
 
         [Fact]
         public void StartFlowchartingTurnsTypedTextIntoJoinedShapes()
@@ -186,7 +186,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 3 Stop Flowcharting
+        #region Stop Flowcharting
 
         [Fact]
         public void StopFlowchartingAddsTheEndTerminatorAndGivesTheButtonsBack()
@@ -251,7 +251,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 4 Settings
+        #region Settings
 
         [Fact]
         public void SettingsSavesEditedConfigAndSymbols()
@@ -285,7 +285,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 5 Flowchart Wizard
+        #region Flowchart Wizard
 
         [Fact]
         public void FlowchartWizardBuildsAFlowchartFromCellText()
@@ -412,7 +412,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 6 Transpose Columns to Rows
+        #region Transpose Columns to Rows
 
         [Fact]
         public void TransposeColumnsPutsEntriesIntoRowsOnANewSheet()
@@ -456,7 +456,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region 7 Apply Parsing Syntax
+        #region Apply Parsing Syntax
 
         [Fact]
         public void ApplyParsingSyntaxNumbersEntriesAndLinksThem()

@@ -69,7 +69,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region Task panes (jobs 15-17)
+        #region Task panes
 
         [Theory]
         [InlineData(false)]
@@ -221,7 +221,7 @@ namespace FlowBreeze.Tests
 
         #endregion
 
-        #region Insert and Edit dialogs (jobs 18-23)
+        #region Insert and Edit dialogs
 
         [Fact]
         public void BranchAddsShapesBelowTheChosenShape()
