@@ -248,8 +248,8 @@ namespace FlowBreeze.TaskPanes
             props.Dashed = chkDashedLine.Checked;
             props.IsAutodetectConnectorType = cboConnectorType.SelectedIndex == 0;
             // Only the stored defaults are used unless a line choice differs from them, the sides
-            // are given or the line is dashed.
-            props.IsCustom = ApplyLineProperties() || !props.AutodetectSides || props.Dashed;
+            // are given, the line is dashed or the type is Elbow.
+            props.IsCustom = ApplyLineProperties() || !props.AutodetectSides || props.Dashed || cboConnectorType.SelectedIndex == 2;
             return props;
         }
 
