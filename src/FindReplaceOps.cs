@@ -46,12 +46,14 @@ namespace FlowBreeze
                     // Each item keeps its workbook and sheet, so an undo restores the text there
                     // and not on whichever sheet is active by then.
                     Excel.Workbook book = sheet.Parent as Excel.Workbook;
+                    string bookName = book.Name;
+                    string sheetName = sheet.Name;
+                    Utilities.MRCO(book);
                     foreach (FindReplaceItem item in frItems)
                     {
-                        item.BookName = book.Name;
-                        item.SheetName = sheet.Name;
+                        item.BookName = bookName;
+                        item.SheetName = sheetName;
                     }
-                    Utilities.MRCO(book);
 
                     Utilities.MRCO(shapes);
                     Utilities.MRCO(sheet);
