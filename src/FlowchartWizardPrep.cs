@@ -598,7 +598,7 @@ namespace FlowBreeze
             var saltWithI = salt;
 
             var wBooks = book.Sheets;
-            foreach (Excel.Worksheet wSheet in wBooks)
+            foreach (Excel.Worksheet wSheet in wBooks.OfType<Excel.Worksheet>())
             {
                 if (wSheet.Name == salt)
                 {
@@ -608,15 +608,14 @@ namespace FlowBreeze
             }
 
             // Numbering starts at 2, so the first duplicate becomes "Input2". Only worksheets are
-            // compared, and the loop enumerates book.Sheets as Excel.Worksheet, so a chart sheet
-            // in the workbook makes the cast throw.
+            // compared; chart sheets in book.Sheets are skipped.
             var i = 2;
             while (hasSalt)
             {
                 hasSalt = false;
                 saltWithI = salt + i;
 
-                foreach (Excel.Worksheet wSheet in wBooks)
+                foreach (Excel.Worksheet wSheet in wBooks.OfType<Excel.Worksheet>())
                 {
                     if (wSheet.Name == saltWithI)
                     {

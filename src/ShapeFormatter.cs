@@ -1549,22 +1549,19 @@ namespace FlowBreeze
                 double lineWeight = Math.Round((double)oLineFormat.Weight, 2);
 
                 // Styles 1-7 are set with a white fill in both tables and differ only by line
-                // colour. Styles 8-14 are tried only when this test passes and the line is about 2
-                // pt wide.
+                // colour. Styles 8-14 are tried when the line is about 2 pt wide.
                 if (oFillFormat.ForeColor.RGB == COLOR_WHITE)
                 {
                     // Indexes 0 and 1 both hold black in the line tables, so a black line matches
                     // style 1 first.
                     shapeStyle = GetLineForeColorMatch(1, 7, oLineFormat.ForeColor.RGB);
-                    // The window from 1.5 to 2.5 brackets the 2 pt weight that styles 1-14 are
-                    // given.
-                    if (shapeStyle == 0 && lineWeight > 1.5 && lineWeight < 2.5)
-                    {
-                        // The fill is white on this branch, and the fill tables hold black or
-                        // coloured values at 8-14. A match here is therefore expected only if
-                        // those entries hold white.
-                        shapeStyle = GetFillForeColorMatch(8, 14, oFillFormat.ForeColor.RGB);
-                    }
+                }
+                // The window from 1.5 to 2.5 brackets the 2 pt weight that styles 1-14 are
+                // given.
+                if (shapeStyle == 0 && lineWeight > 1.5 && lineWeight < 2.5)
+                {
+                    // The fill tables hold black or coloured values at 8-14.
+                    shapeStyle = GetFillForeColorMatch(8, 14, oFillFormat.ForeColor.RGB);
                 }
 
                 // Styles 15-42 are the only ones drawn with a visible shadow, so the shadow flag

@@ -407,6 +407,12 @@ namespace FlowBreeze.Tests
                 line.ConnectorFormat.EndConnect(ship, 1);
                 Excel.Shape note = s.Sheet.Shapes.AddTextbox(MsoTextOrientation.msoTextOrientationHorizontal, 300, 20, 80, 20);
                 note.TextFrame.Characters().Text = "Note";
+                // Filled and lined as style 9 is drawn without a built-in style.
+                Excel.Shape pack = AddShape(s, MsoAutoShapeType.msoShapeFlowchartProcess, "Pack", "C15");
+                pack.Fill.ForeColor.RGB = 13998939;
+                pack.Line.ForeColor.RGB = 10252609;
+                pack.Line.Weight = 2;
+                string packStyle = null;
                 string data = DataAccessXML.LoadSymbolData().First(x => x.SymbolId == (int)MsoAutoShapeType.msoShapeFlowchartData).DisplayName;
 
                 s.Dialogs.Answer<frmFlowchartEditor>(f =>
@@ -417,9 +423,11 @@ namespace FlowBreeze.Tests
                     row.Cells["colSymbol"].Value = data;
                     grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colText"].Value == "Check stock").Cells["colSymbol"].Value = data;
                     grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colText"].Value == "Note").Cells["colText"].Value = "Note this";
+                    packStyle = (string)grid.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["colText"].Value == "Pack").Cells["colStyle"].Value;
                     DialogDriver.Press(f, "btnOK");
                 });
                 s.Click("adxFlowBreezeFlowchartEditor");
+                Assert.Equal("9", packStyle);
                 Excel.Shape shipped = s.Shape("Ship the goods");
                 Assert.Equal(MsoAutoShapeType.msoShapeFlowchartData, shipped.AutoShapeType);
                 Assert.Equal("Check stock", s.Shape("Check stock").TextFrame.Characters().Text);
